@@ -56,7 +56,7 @@ namespace GarvoLor
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Button btnAlarm0;
+        protected System.Windows.Forms.Button btnAlarm0;
         public System.Windows.Forms.Label lblAlarm0;
     }
 }

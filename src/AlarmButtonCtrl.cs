@@ -77,6 +77,12 @@ namespace GarvoLor
             get { return this.alarmState; } 
             set 
             { 
+                // Values arrive on the serial receive path; the lamp is changed on the UI thread.
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { AlarmState = value; }));
+                    return;
+                }
                 alarmState = value;
                 if (alarmState == onChar)
                 {

@@ -1234,7 +1234,7 @@ namespace GarvoLor
 			// opened last.
 			GlobalClass.gaugeSet[g_num].gaugeON = g.AnalogON;
 			gaugeON[g_num] = g.AnalogON;
-			gaugeCtl[g_num].gaugeON = g.AnalogON;
+			gaugeCtl[g_num].GaugeON = g.AnalogON;
 
 			GlobalClass.gaugeSet[g_num].LabelLine = g.TitleLine;
 			gaugeCtl[g_num].GaugeName = GlobalClass.gaugeSet[g_num].LabelLine;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AquaGauge;
 using gauges;
 using TachControl;
 using System.Drawing.Drawing2D;

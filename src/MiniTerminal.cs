@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Threading;
 using System.Globalization;
 using System.Timers;
+using System.IO;
 
 namespace GarvoLor
 {
@@ -440,8 +441,8 @@ namespace GarvoLor
 
         public void SetPicFiles()
         {
-            SelectedConnectLogoFilename = Rensania_Config.commonFolder + "\\myGarvoLor_files\\logo\\MD33_Logo_041012_Connected.gif";
-            SelectedDisconnectLogoFilename = Rensania_Config.commonFolder + "\\myGarvoLor_files\\logo\\MD33_Logo_041012_Disconnected.png";
+            SelectedConnectLogoFilename = Path.Combine(Rensania_Config.commonFolder, "myGarvoLor_files", "logo", "MD33_Logo_041012_Connected.gif");
+            SelectedDisconnectLogoFilename = Path.Combine(Rensania_Config.commonFolder, "myGarvoLor_files", "logo", "MD33_Logo_041012_Disconnected.png");
         }
 
         public static string ByteArrayToString(byte[] characters)

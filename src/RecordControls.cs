@@ -55,6 +55,7 @@ namespace GarvoLor
         {
             timer1.Stop();
             timer1.Enabled = false;
+            pLog.CloseDataLog();
 
             Form1.globalRef.SetLoggingMode(false);
 

@@ -1809,6 +1809,8 @@ namespace GarvoLor
             // MaxValue is parsed as Int32, so a stored fraction throws FormatException.
             GlobalClass.rpmSetting[r].MaxValue = Convert.ToInt32(rpmSettings[4]);
             Form1.globalRef.rpmCtrl[r].MaxValue = (float)Convert.ToInt32(rpmSettings[4]);
+            // Divisions as RPMConfigSet derives them: one per unit up to 10, else one per two.
+            Form1.globalRef.rpmCtrl[r].NoOfDivisions = GlobalClass.rpmSetting[r].MaxValue <= 10 ? GlobalClass.rpmSetting[r].MaxValue : GlobalClass.rpmSetting[r].MaxValue / 2;
             GlobalClass.rpmSetting[r].dialLowColor = HexStringToColor(rpmSettings[5]);
             Form1.globalRef.rpmCtrl[r].LowColor = HexStringToColor(rpmSettings[5]);
             GlobalClass.rpmSetting[r].dialMidColor = HexStringToColor(rpmSettings[6]);
