@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using GarvoLor;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GarvoLor.Tests
+{
+    /// <summary>
+    /// One running program per test run: the Personal folder (test.runsettings points HOME at a
+    /// folder of the tests' own) holds a fresh copy of myGarvoLor_files, and Form1 is created as
+    /// Program creates it, on a UI thread of its own. Tests reach the program through Ui.
+    /// </summary>
+    public static class App
+    {
+        static readonly object gate = new object();
+        static Form1 main;
+        static Exception failed;
+
+        public static string Home
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal); }
+        }
+
+        public static Form1 Main
+        {
+            get { Start(); return main; }
+        }
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (main != null || failed != null)
+                {
+                    if (failed != null)
+                        throw failed;
+                    return;
+                }
+                if (Directory.Exists(Home))
+                    Directory.Delete(Home, true);
+                CopyFolder(Path.Combine(Repo, "myGarvoLor_files"), Path.Combine(Home, "myGarvoLor_files"));
+                Environment.CurrentDirectory = Home;
+                var ready = new ManualResetEvent(false);
+                Form1 form = null;
+                var thread = new Thread(() =>
+                {
+                    try
+                    {
+                        form = new Form1();
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                        ready.Set();
+                        return;
+                    }
+                    form.Shown += delegate { ready.Set(); };
+                    Application.Run(form);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                if (!ready.WaitOne(60000))
+                    failed = new TimeoutException("Form1 did not open");
+                if (failed != null)
+                    throw failed;
+                main = form;
+            }
+        }
+
+        public static string Repo
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "myGarvoLor_files")))
+                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+                return dir;
+            }
+        }
+
+        /// <summary>Runs f on the UI thread, then lets the UI thread finish what it posted.</summary>
+        public static T Ui<T>(Func<T> f)
+        {
+            T result = (T)Main.Invoke(f);
+            Main.Invoke(new MethodInvoker(Application.DoEvents));
+            return result;
+        }
+
+        public static void Ui(Action a)
+        {
+            Ui<object>(() => { a(); return null; });
+        }
+
+        static void CopyFolder(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from))
+                File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (string d in Directory.GetDirectories(from))
+                CopyFolder(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+    }
+}
