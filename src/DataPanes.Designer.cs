@@ -121,6 +121,8 @@ namespace GarvoLor
             this.paneControl4.Sent_To_Field = 0;
             this.paneControl4.Size = new System.Drawing.Size(120, 77);
             this.paneControl4.TabIndex = 16;
+            this.paneControl4.MouseLeave += new System.EventHandler(this.paneControl4_MouseLeave);
+            this.paneControl4.MouseHover += new System.EventHandler(this.paneControl4_MouseHover);
             // 
             // paneControl1
             // 
@@ -136,6 +138,8 @@ namespace GarvoLor
             this.paneControl1.Sent_To_Field = 0;
             this.paneControl1.Size = new System.Drawing.Size(120, 77);
             this.paneControl1.TabIndex = 13;
+            this.paneControl1.MouseLeave += new System.EventHandler(this.paneControl1_MouseLeave);
+            this.paneControl1.MouseHover += new System.EventHandler(this.paneControl1_MouseHover);
             // 
             // paneControl2
             // 
@@ -151,6 +155,8 @@ namespace GarvoLor
             this.paneControl2.Sent_To_Field = 0;
             this.paneControl2.Size = new System.Drawing.Size(120, 77);
             this.paneControl2.TabIndex = 14;
+            this.paneControl2.MouseLeave += new System.EventHandler(this.paneControl2_MouseLeave);
+            this.paneControl2.MouseHover += new System.EventHandler(this.paneControl2_MouseHover);
             // 
             // paneControl3
             // 
@@ -166,6 +172,8 @@ namespace GarvoLor
             this.paneControl3.Sent_To_Field = 0;
             this.paneControl3.Size = new System.Drawing.Size(120, 77);
             this.paneControl3.TabIndex = 15;
+            this.paneControl3.MouseLeave += new System.EventHandler(this.paneControl3_MouseLeave);
+            this.paneControl3.MouseHover += new System.EventHandler(this.paneControl3_MouseHover);
             // 
             // paneControl5
             // 
@@ -181,6 +189,8 @@ namespace GarvoLor
             this.paneControl5.Sent_To_Field = 0;
             this.paneControl5.Size = new System.Drawing.Size(120, 77);
             this.paneControl5.TabIndex = 17;
+            this.paneControl5.MouseLeave += new System.EventHandler(this.paneControl5_MouseLeave);
+            this.paneControl5.MouseHover += new System.EventHandler(this.paneControl5_MouseHover);
             // 
             // paneControl6
             // 
@@ -196,6 +206,8 @@ namespace GarvoLor
             this.paneControl6.Sent_To_Field = 0;
             this.paneControl6.Size = new System.Drawing.Size(120, 77);
             this.paneControl6.TabIndex = 18;
+            this.paneControl6.MouseLeave += new System.EventHandler(this.paneControl6_MouseLeave);
+            this.paneControl6.MouseHover += new System.EventHandler(this.paneControl6_MouseHover);
             // 
             // paneControl7
             // 
@@ -211,6 +223,8 @@ namespace GarvoLor
             this.paneControl7.Sent_To_Field = 0;
             this.paneControl7.Size = new System.Drawing.Size(120, 77);
             this.paneControl7.TabIndex = 19;
+            this.paneControl7.MouseLeave += new System.EventHandler(this.paneControl7_MouseLeave);
+            this.paneControl7.MouseHover += new System.EventHandler(this.paneControl7_MouseHover);
             // 
             // paneControl8
             // 
@@ -226,6 +240,8 @@ namespace GarvoLor
             this.paneControl8.Sent_To_Field = 0;
             this.paneControl8.Size = new System.Drawing.Size(120, 77);
             this.paneControl8.TabIndex = 20;
+            this.paneControl8.MouseLeave += new System.EventHandler(this.paneControl8_MouseLeave);
+            this.paneControl8.MouseHover += new System.EventHandler(this.paneControl8_MouseHover);
             // 
             // DataPanes
             // 

@@ -89,15 +89,13 @@ namespace gauges
                 base.OnMouseLeave(e);
         }
 
-        /// <summary>
-        /// BlackBack draws the meter on black; otherwise a transparent meter shows its parent's colour.
-        /// </summary>
+        /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (!BlackBack && (BackColor.A == 255 || Parent == null))
+            if (BackColor.A == 255 || Parent == null)
                 base.OnPaintBackground(e);
             else
-                using (Brush b = new SolidBrush(BlackBack || Parent == null ? Color.Black : Parent.BackColor))
+                using (Brush b = new SolidBrush(Parent.BackColor))
                     e.Graphics.FillRectangle(b, ClientRectangle);
         }
 

@@ -15,6 +15,7 @@ namespace GarvoLor
 
         public GaugeProgressBars()
         {
+            Size = new Size(62, 170);
             lblTitle.Dock = DockStyle.Top;
             lblTitle.Height = 26;
             lblValue.Dock = DockStyle.Bottom;

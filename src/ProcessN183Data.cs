@@ -884,7 +884,7 @@ namespace GarvoLor
                 }
                 else
                 {
-                    String unFormat = String.Format("{0:0000.0}", dashes);
+                    String unFormat = String.Format("{0:0000.0}", Convert.ToInt64(dashes));
                     displayPaneData(e, unFormat);
                 }
             }
@@ -917,7 +917,7 @@ namespace GarvoLor
                 }
                 else
                 {
-                    String unFormat = String.Format("{0:0000.0}", dashes);
+                    String unFormat = String.Format("{0:0000.0}", Convert.ToInt64(dashes));
                     displayPaneData(e, unFormat);
                 }
             }
@@ -940,7 +940,7 @@ namespace GarvoLor
                     strReturn = count1 + "°" + count2 + "'";
                     return strReturn;
                 }
-                catch (ArgumentNullException e)
+                catch (ArgumentOutOfRangeException e)
                 {
                     string DialogText =
                         String.Format(
@@ -974,7 +974,7 @@ namespace GarvoLor
                     longReturn = count1 + "°" + count2 + "'";
                     return longReturn;
                 }
-                catch (ArgumentNullException e)
+                catch (ArgumentOutOfRangeException e)
                 {
                     string DialogText =
                         String.Format(
@@ -1268,7 +1268,7 @@ namespace GarvoLor
                 // Hours as a fraction: 5400 seconds gives 1.5. Dividing by 3600f keeps this a
                 // float division, so the fraction is not truncated.
                 float EHRdivided = EHRseconds / 3600f;
-                String returnEHR = String.Format("{0:0000.0}", EHRdivided.ToString());
+                String returnEHR = String.Format("{0:0000.0}", EHRdivided);
                 return returnEHR;
 
             }

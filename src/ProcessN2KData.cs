@@ -857,7 +857,7 @@ namespace GarvoLor
           }
           else
           {
-            var Output = string.Format("{0:0000.0}", EHValue.ToString());  //modeled after SetDecimalPlaces method to show .xx
+            var Output = string.Format("{0:0000.0}", EHValue);  //modeled after SetDecimalPlaces method to show .xx
             displayPaneData(cnt, Output);
           }
         }
@@ -888,7 +888,7 @@ namespace GarvoLor
           }
           else
           {
-            var Output = string.Format("{0:0000.0}", EHValue.ToString());  //modeled after SetDecimalPlaces method to show .xx
+            var Output = string.Format("{0:0000.0}", EHValue);  //modeled after SetDecimalPlaces method to show .xx
             displayPaneData(cnt, Output);
           }
         }
@@ -2619,7 +2619,7 @@ namespace GarvoLor
             if (RPM2Value < 0) { rpm2 = 0; }
             if (GlobalClass.microDashOpen)
             {
-              Form1.globalRef.microDash.SetPortRPMLabel(RPM2Value.ToString());
+              Form1.globalRef.microDash.SetStbdRPMLabel(RPM2Value.ToString());
             }
             else
             {
@@ -3030,7 +3030,7 @@ namespace GarvoLor
       {
         Int64 count1 = Convert.ToInt64(dataString);
         TimeSpan t = TimeSpan.FromSeconds(count1);
-        string answer = string.Format("{0:D2}h:{1:D2}m:{2:D2}s", t.Hours, t.Minutes, t.Seconds);
+        string answer = string.Format("{0:D2}h:{1:D2}m:{2:D2}s", (int)t.TotalHours, t.Minutes, t.Seconds);
         return answer;
       }
       else
@@ -3046,7 +3046,7 @@ namespace GarvoLor
         Int64 count1 = Convert.ToInt64(dataString);
         // Seconds are divided by 3600, so 9000 gives 2.5 hours.
         float answerf = (float)count1 / 3600;
-        String answer = string.Format("{0:0000.0}", answerf.ToString());
+        String answer = string.Format("{0:0000.0}", answerf);
         return answer;
       }
       else
