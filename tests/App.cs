@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GarvoLor;
@@ -94,6 +95,13 @@ namespace GarvoLor.Tests
         public static void Ui(Action a)
         {
             Ui<object>(() => { a(); return null; });
+        }
+
+        /// <summary>On the UI thread, calls an event handler of owner (e.g. "btnOK_Click") as its control would.</summary>
+        public static void Handler(object owner, string name)
+        {
+            Ui(() => owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(owner, new object[] { owner, EventArgs.Empty }));
         }
 
         static void CopyFolder(string from, string to)

@@ -1,0 +1,152 @@
+using System;
+using System.Drawing;
+using System.Text;
+using GarvoLor;
+using Xunit;
+
+namespace GarvoLor.Tests
+{
+    /// <summary>
+    /// MD33 lines fed through the program's own receive processing, with the shipped settings
+    /// (every dial and meter calibrated 0 V -> 0, 5 V -> 100).
+    /// </summary>
+    public class LiveDataTests
+    {
+        /// <summary>Feeds lines as the serial link delivers them: CR LF framed, in hex.</summary>
+        public static void Feed(params string[] lines)
+        {
+            var hex = new StringBuilder("0D0A");
+            foreach (string line in lines)
+                foreach (byte b in Encoding.ASCII.GetBytes(line + "\r\n"))
+                    hex.Append(b.ToString("X2"));
+            App.Ui(() =>
+            {
+                SerialRoutines.globalRef.BTerminal = true;
+                SerialRoutines.globalRef.ProcessIncomingData(hex.ToString());
+            });
+        }
+
+        static void Panes(int devId, int sentence, int field, string type)
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                GlobalClass.pCset[i].indexDevID = devId;
+                GlobalClass.pCset[i].indexSent = sentence;
+                GlobalClass.pCset[i].fieldIndex = field;
+                GlobalClass.pCset[i].IsN2KData = false;
+                App.Ui(() => DataPanes.globalRef.paneCtl[i].Sent_To_Display = type);
+            }
+        }
+
+        [Fact]
+        public void PortEngineSentenceDrivesAlarmsDialsMetersAndEngineHours()
+        {
+            Panes(14, 0, 0, "NOLP");
+            GlobalClass.FormattedEHR = true;
+            GlobalClass.EHRformat = "hour";
+            Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,1C20");
+            Form1 f = App.Main;
+            App.Ui(() =>
+            {
+                Assert.Equal(new[] { 'A', 'V', 'A', 'V', 'A' }, new[] { f.alarmCtl[0].AlarmState, f.alarmCtl[1].AlarmState, f.alarmCtl[2].AlarmState, f.alarmCtl[3].AlarmState, f.alarmCtl[4].AlarmState });
+                Assert.Equal(50f, f.dialCtl[0].Value, 3);
+                Assert.Equal(20f, f.dialCtl[1].Value, 3);
+                Assert.Equal(60f, f.dialCtl[2].Value, 3);
+                Assert.Equal(50.0, f.gaugeCtl[0].Position, 3);
+                Assert.Equal(20f, f.gaugeCtl[1].DisplayValue, 3);
+                Assert.Equal("0002.0", DataPanes.globalRef.paneCtl[0].lblPaneData.Text);
+            });
+            GlobalClass.EHRformat = "time";
+            Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,1C20");
+            App.Ui(() => Assert.Equal("02:00:00", DataPanes.globalRef.paneCtl[1].lblPaneData.Text));
+        }
+
+        [Fact]
+        public void StbdSentenceMovesOnlyStbdDisplays()
+        {
+            Feed("$PNOLP,V,V,V,V,V,0.5,0.5,0.5,0.5,0.5,0", "$PNOLS,A,A,A,A,A,4.0,4.0,4.0,4.0,4.0,0");
+            Form1 f = App.Main;
+            App.Ui(() =>
+            {
+                Assert.Equal(10f, f.dialCtl[0].Value, 3);
+                Assert.Equal(80f, f.dialCtl[3].Value, 3);
+                Assert.Equal(10.0, f.gaugeCtl[1].Position, 3);
+                Assert.Equal(80.0, f.gaugeCtl[3].Position, 3);
+                Assert.Equal('V', f.alarmCtl[4].AlarmState);
+                Assert.Equal('A', f.alarmCtl[9].AlarmState);
+            });
+        }
+
+        [Fact]
+        public void RpmSentenceShowsOnTheTachWithTheNextEngineSentence()
+        {
+            Feed("$ERRPM,E,0,2350,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+            App.Ui(() =>
+            {
+                Assert.Equal(2350f, App.Main.rpmCtrl[0].DisplayValue);
+                Assert.Equal(2.35f, App.Main.rpmCtrl[0].Value, 3);
+                Assert.False(App.Main.rpmCtrl[0].cbxTimeOut.Checked);
+            });
+            // No rpm sentence in between: the tach shows 0 and no data.
+            Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+            App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
+        }
+
+        [Fact]
+        public void N2KRapidUpdateShowsOnATachSetToN2K()
+        {
+            GlobalClass.rpmSetting[0].N2Kdata = true;
+            try
+            {
+                // 6000 x 0.25 = 1500 rpm; N2K data is shown with the engine sentences after it.
+                Feed("$PNOLN,1F200,08,007017FFFF7F", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+                App.Ui(() => Assert.Equal(1500f, App.Main.rpmCtrl[0].DisplayValue));
+            }
+            finally
+            {
+                GlobalClass.rpmSetting[0].N2Kdata = false;
+            }
+        }
+
+        [Fact]
+        public void GgaLatitudeShowsFormattedInALatitudePane()
+        {
+            Panes(7, 7, 1, "GGA");
+            GlobalClass.FormattedLAT = true;
+            Feed("$GPGGA,123519,4916.450,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
+            App.Ui(() => Assert.Equal("49°16.450'", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            // A latitude shorter than the format needs shows no data instead of ending the program.
+            Feed("$GPGGA,123519,4916.4,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
+            App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+        }
+
+        [Fact]
+        public void MiniDashShowsTheSameValues()
+        {
+            App.Ui(() => App.Main.OpenMicroDash());
+            try
+            {
+                Feed("$ERRPM,E,1,1800,100,A", "$PNOLS,V,A,V,A,V,2.5,1.0,3.0,2.5,1.0,0");
+                MicroDashDisplay m = App.Main.microDash;
+                App.Ui(() =>
+                {
+                    Assert.Equal(50, m.aDials[3].Value);
+                    Assert.Equal("20", m.aGauges[3].lblValue.Text);
+                    Assert.Equal("1800", m.lblStbdRPM.Text);
+                    Assert.Equal('A', m.aButton[6].AlarmState);
+                });
+            }
+            finally
+            {
+                App.Handler(App.Main.microDash, "btnHide_Click");
+            }
+        }
+
+        [Fact]
+        public void N2KEngineHoursPastADayKeepTheirHours()
+        {
+            Assert.Equal("1234h:00m:00s", ProcessN2KData.globalRef.SetHHMMSSforEHR((1234L * 3600).ToString()));
+            Assert.Equal("0002.5", ProcessN2KData.globalRef.SetHHHHforEHR("9000"));
+        }
+    }
+}
