@@ -70,7 +70,8 @@ namespace GarvoLor
 
         /// <summary>
         /// Compares against the current OnChar and OffChar, so set N2KDataON first. Any other
-        /// character turns the lamp WhiteSmoke and leaves alarmStatus unchanged.
+        /// character turns the lamp WhiteSmoke with status "-". The status is set before the
+        /// colour, whose change writes the log entry.
         /// </summary>
         public char AlarmState
         { 
@@ -86,16 +87,16 @@ namespace GarvoLor
                 alarmState = value;
                 if (alarmState == onChar)
                 {
-                    this.btnAlarm0.BackColor = onColor;
                     alarmStatus = "On";
+                    this.btnAlarm0.BackColor = onColor;
                 }
                 else if (alarmState == offChar)
                 {
-                    this.btnAlarm0.BackColor = offColor;
                     alarmStatus = "Off";
+                    this.btnAlarm0.BackColor = offColor;
                 }
 
-                else  { this.btnAlarm0.BackColor = Color.WhiteSmoke; }
+                else  { alarmStatus = "-"; this.btnAlarm0.BackColor = Color.WhiteSmoke; }
                 
             } 
         }
@@ -120,7 +121,7 @@ namespace GarvoLor
             String Time = d.ToString("HH:mm:ss");
             String DateTimeStr = String.Format("{0} ~ {1}", Date, Time);
 
-            String aLabel = this.lblAlarm0.Text;
+            String aLabel = this.lblAlarm0.Text.Replace("\r\n", " ");
 
             // Numbers 4 and below, including zero and negatives, are Port; 5 and above are Stbd.
             if (alarmNO <= 4) aSide = "Port"; else aSide = "Stbd";

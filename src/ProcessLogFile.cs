@@ -83,7 +83,8 @@ namespace GarvoLor
 
         /// <summary>
         /// Writes Form1.logMsg as one record of the current recording, opening a new file headed by
-        /// the field names first. After Form1.recordingTime records the recording ends.
+        /// the field names first. After Form1.recordingTime records the recording ends, once the
+        /// tick has restarted timer1, so that the close stops it for good.
         /// </summary>
         public void logMessage()
         {
@@ -101,7 +102,7 @@ namespace GarvoLor
             dataLog.WriteLine(string.Join(",", Array.ConvertAll(fields, fi => Convert.ToString(fi.GetValue(record)).Replace(',', ' '))));
             recordsWritten++;
             if (recordsWritten >= Form1.globalRef.recordingTime)
-                RecordControls.globalRef.CloseRecorderControl();
+                Form1.globalRef.BeginInvoke(new System.Windows.Forms.MethodInvoker(RecordControls.globalRef.CloseRecorderControl));
         }
 
         /// <summary>Ends the current recording's file; the next record starts a new one.</summary>
