@@ -716,7 +716,7 @@ namespace GarvoLor
                             break;
                         case "A4":
                             // For A4, units index 1 turns capacity on and opens the fuel capacity
-                            // setting. It opens as "Port" when analogNo is 2 and as "Stbd"
+                            // setting. It opens as "Port" when analogNo is 3 and as "Stbd"
                             // otherwise. Index 0 turns capacity off.
                             switch (cbxUnitIndexChanged)
                             {
@@ -729,7 +729,7 @@ namespace GarvoLor
                                     gConv = 256f;
                                     fact_conv = gConv;
                                     fuelCapOn = true;
-                                    if (analogNo == 2)                                    {
+                                    if (analogNo == 3)                                    {
                                         CANSetupUtility.globalRef.fuelCapSettingOpen("Port");
                                     }
                                     else
@@ -835,7 +835,7 @@ namespace GarvoLor
                                     gConv = 256f;
                                     fact_conv = gConv;
                                     fuelCapOn = true;
-                                    if (analogNo == 2)
+                                    if (analogNo == 3)
                                     {
                                         CANSetupUtility.globalRef.fuelCapSettingOpen("Port");
                                     }
