@@ -37,6 +37,7 @@ namespace GarvoLor.Tests
             var rows = App.Ui(() =>
             {
                 var view = (ListView)App.Main.comment.Controls.Find("lviAlarms", true)[0];
+                App.Main.alarmCtl[6].AlarmState = '-';
                 int before = view.Items.Count;
                 SerialRoutines.globalRef.BTerminal = true;
                 App.Main.alarmCtl[6].AlarmState = 'A';
