@@ -34,6 +34,7 @@ namespace AquaControls
             Controls.Add(cbxTimeOut);
             Controls.Add(rbn183);
             Controls.Add(rbn2K);
+            leaveTimer.Tick += delegate { OnMouseLeave(EventArgs.Empty); };
         }
 
         public float Value { get { return value; } set { this.value = value; Invalidate(); } }
@@ -65,14 +66,22 @@ namespace AquaControls
         /// <summary>Text of the readout.</summary>
         protected virtual string ReadoutText { get { return displayValue.ToString("0.0"); } }
 
+        readonly Timer leaveTimer = new Timer { Interval = 200 };
+
         /// <summary>
         /// Mono raises MouseLeave when the border changes on hover; the pointer is still inside
         /// then, and the hover marker must stay for the context menu.
+        /// When no later MouseLeave comes (after a context menu), a timer raises it once outside.
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
             if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
+            {
+                leaveTimer.Stop();
                 base.OnMouseLeave(e);
+            }
+            else
+                leaveTimer.Start();
         }
 
         /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>

@@ -473,7 +473,7 @@ namespace GarvoLor
 			// ComPortSetupOpen reads, are left as they are.
 			currentCOMPortselected = c.COMport;
 			currentBaudRate = c.BAUDrate;
-			string com = string.Format(" {0} / {1} ", currentCOMPortselected, currentBaudRate);
+			SetupCOMStatus();
 		}
 
 		public void ComPortSetupOpen()

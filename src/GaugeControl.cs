@@ -38,6 +38,7 @@ namespace gauges
             Controls.Add(cbxNoData);
             Controls.Add(cbxN2K);
             Controls.Add(cbxFuelLevel);
+            leaveTimer.Tick += delegate { OnMouseLeave(EventArgs.Empty); };
         }
 
         public double Position { get { return position; } set { position = value; Invalidate(); } }
@@ -79,14 +80,22 @@ namespace gauges
             }
         }
 
+        readonly Timer leaveTimer = new Timer { Interval = 200 };
+
         /// <summary>
         /// Mono raises MouseLeave when the border changes on hover and when the pointer moves
         /// onto the title; the hover marker must stay while the pointer is inside.
+        /// When no later MouseLeave comes (after a context menu), a timer raises it once outside.
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
             if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
+            {
+                leaveTimer.Stop();
                 base.OnMouseLeave(e);
+            }
+            else
+                leaveTimer.Start();
         }
 
         /// <summary>

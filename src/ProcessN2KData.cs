@@ -833,7 +833,7 @@ namespace GarvoLor
     public void PN2KEngineHours()
     {
       // Engine hours go to every port pane flagged IsN2KData. With FormattedEHR set, EHRformat
-      // "hhmmss" selects SetHHMMSSforEHR and any other text selects decimal hours. Otherwise the
+      // "time" selects SetHHMMSSforEHR and any other text selects decimal hours. Otherwise the
       // seconds are shown as plain text.
       for (int cnt = 0; cnt < 4; cnt++)   //2 each of G1-G4 and D1&2
       {
@@ -844,7 +844,7 @@ namespace GarvoLor
           if (GlobalClass.FormattedEHR)  //see GlobalClass line *00292* for GlobalClass.FormattedEHR *0132*
           {
             var Output = GlobalClass.EHRformat;
-            if (Output == "hhmmss")      //@00304
+            if (Output == "time")      //@00304
             {  //see Globalclass *00296* for Input User string descriptors *0132*
               var CountSecToTime = SetHHMMSSforEHR(EHValue.ToString());  //sets display time as hhmmss with Value=secs float
               displayPaneData(cnt, CountSecToTime);
@@ -875,7 +875,7 @@ namespace GarvoLor
           if (GlobalClass.FormattedEHR)
           {
             var Output = GlobalClass.EHRformat;
-            if (Output == "hhmmss")      //@00304
+            if (Output == "time")      //@00304
             {  //see Globalclass *00296* for Input User string descriptors *0132*
               var CountSecToTime = SetHHMMSSforEHR(EHValue.ToString());  //sets display time as hhmmss with Value=secs float
               displayPaneData(cnt, CountSecToTime);
