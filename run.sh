@@ -1,8 +1,18 @@
 #!/bin/sh
-# Builds GarvoLor, installs the settings folder into the Personal folder ($HOME under Mono) when
-# it is not there yet, and starts the program.
+# Builds GarvoLor and the stand-ins in stubs/, installs the settings folder into the Personal
+# folder ($HOME under Mono) when it is not there yet, starts the MD33 stand-in with a sentences
+# file (stubs/sample.nmea when none is given) on a pseudo-terminal linked as COM1 in build/run,
+# and runs the program there with the modem-line stand-in preloaded.
+# Usage: ./run.sh [sentences-file]
 set -e
+nmea=$(realpath "${1:-$(dirname "$0")/stubs/sample.nmea}")
 cd "$(dirname "$0")"
 dotnet build src/GarvoLor.csproj -c Release -o build/app -v q -nologo -clp:ErrorsOnly
+mkdir -p build/run
+gcc -O2 -o build/md33 stubs/md33.c
+gcc -O2 -shared -fPIC -o build/modemlines.so stubs/modemlines.c -ldl
 [ -d "$HOME/myGarvoLor_files" ] || cp -r myGarvoLor_files "$HOME/"
-MONO_IOMAP=all exec mono build/app/GarvoLor.exe
+cd build/run
+../md33 "$nmea" COM1 &
+trap "kill $!" EXIT
+LD_PRELOAD=$PWD/../modemlines.so MONO_IOMAP=all mono ../app/GarvoLor.exe

@@ -71,6 +71,9 @@ namespace GarvoLor
             comPort.Handshake = Handshake.None;
             comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
             comPort.ErrorReceived += new SerialErrorReceivedEventHandler(comPort_ErrorReceived);
+            // Mono never raises DataReceived, so on Mono a UI-thread timer calls the handler.
+            if (Type.GetType("Mono.Runtime") != null)
+                new System.Windows.Forms.Timer { Interval = 50, Enabled = true }.Tick += delegate { while (comPort.IsOpen && bTerminal && comPort.BytesToRead > 0) comPort_DataReceived(comPort, null); };
             // With this timeout, each one-byte Read in the receive loop throws TimeoutException
             // after 3 s without data.
             comPort.ReadTimeout = 3000;  // milliseconds to wait for serial data/timeout
@@ -168,7 +171,7 @@ namespace GarvoLor
         private void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Check the Event Type.  If it is a character then process it.
-            if (e.EventType != SerialData.Chars)
+            if (e != null && e.EventType != SerialData.Chars)
                 return;
 
             int readBytes;
