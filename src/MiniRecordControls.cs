@@ -31,6 +31,7 @@ namespace GarvoLor
             lblRecordedTime.Location = new Point(48, 3);
             lblRecordedTime.Size = new Size(64, 18);
             btnClose.Text = "X";
+            btnClose.Font = new Font("Microsoft Sans Serif", 7F);
             btnClose.BackColor = Color.Gainsboro;
             btnClose.Location = new Point(118, 2);
             btnClose.Size = new Size(26, 20);

@@ -55,7 +55,10 @@ namespace GarvoLor
                 log.Write(entry);
         }
 
-        /// <summary>Fills Form1.logMsg with what the main window's displays show now.</summary>
+        /// <summary>
+        /// Fills Form1.logMsg with what the displays show now: the MiniDash's while it is open (the
+        /// data then goes to it instead of the main window), else the main window's.
+        /// </summary>
         public void GatherDisplayedData()
         {
             Form1 f = Form1.globalRef;
@@ -67,8 +70,8 @@ namespace GarvoLor
             string[] stbd = { Dial(f, 3), Dial(f, 4), Dial(f, 5), Gauge(f, 2), Gauge(f, 3) };
             m.PM1 = port[0]; m.PM2 = port[1]; m.PM3 = port[2]; m.PM4 = port[3]; m.PM5 = port[4];
             m.SM1 = stbd[0]; m.SM2 = stbd[1]; m.SM3 = stbd[2]; m.SM4 = stbd[3]; m.SM5 = stbd[4];
-            m.PTach = f.rpmCtrl[0].DisplayValue.ToString();
-            m.STach = f.rpmCtrl[1].DisplayValue.ToString();
+            m.PTach = GlobalClass.microDashOpen ? f.microDash.lblPortRPM.Text : f.rpmCtrl[0].DisplayValue.ToString();
+            m.STach = GlobalClass.microDashOpen ? f.microDash.lblStbdRPM.Text : f.rpmCtrl[1].DisplayValue.ToString();
             m.PA1 = Alarm(f, 0); m.PA2 = Alarm(f, 1); m.PA3 = Alarm(f, 2); m.PA4 = Alarm(f, 3); m.PA5 = Alarm(f, 4);
             m.SA1 = Alarm(f, 5); m.SA2 = Alarm(f, 6); m.SA3 = Alarm(f, 7); m.SA4 = Alarm(f, 8); m.SA5 = Alarm(f, 9);
             PaneControl[] p = DataPanes.globalRef.paneCtl;
@@ -77,9 +80,9 @@ namespace GarvoLor
             f.logMsg = m;
         }
 
-        static string Dial(Form1 f, int i) { return f.dialCtl[i].DisplayValue.ToString(); }
-        static string Gauge(Form1 f, int i) { return f.gaugeCtl[i].DisplayValue.ToString(); }
-        static string Alarm(Form1 f, int i) { return f.alarmCtl[i].AlarmState.ToString(); }
+        static string Dial(Form1 f, int i) { return GlobalClass.microDashOpen ? f.microDash.aDials[i].Value.ToString() : f.dialCtl[i].DisplayValue.ToString(); }
+        static string Gauge(Form1 f, int i) { return GlobalClass.microDashOpen ? f.microDash.aGauges[i].lblValue.Text : f.gaugeCtl[i].DisplayValue.ToString(); }
+        static string Alarm(Form1 f, int i) { return (GlobalClass.microDashOpen ? f.microDash.aButton[i].AlarmState : f.alarmCtl[i].AlarmState).ToString(); }
 
         /// <summary>
         /// Writes Form1.logMsg as one record of the current recording, opening a new file headed by

@@ -134,6 +134,10 @@ namespace GarvoLor.Tests
                     Assert.Equal("20", m.aGauges[3].lblValue.Text);
                     Assert.Equal("1800", m.lblStbdRPM.Text);
                     Assert.Equal('A', m.aButton[6].AlarmState);
+                    // A recording made meanwhile takes the MiniDash's values.
+                    ProcessLogFile.globalRef.GatherDisplayedData();
+                    Assert.Equal("50", App.Main.logMsg.SM1);
+                    Assert.Equal("1800", App.Main.logMsg.STach);
                 });
             }
             finally
