@@ -12,6 +12,12 @@ namespace GarvoLor.Tests
     /// </summary>
     public class LiveDataTests
     {
+        // The program is started before a test sets its settings, which start-up would overwrite.
+        public LiveDataTests()
+        {
+            Assert.NotNull(App.Main);
+        }
+
         /// <summary>Feeds lines as the serial link delivers them: CR LF framed, in hex.</summary>
         public static void Feed(params string[] lines)
         {
