@@ -11,14 +11,15 @@ namespace GarvoLor
     /// </summary>
     public class AlarmControl : AlarmButtonCtrl
     {
+        readonly HoverLeave hoverLeave;
         public Label lblTitle1 = new Label();
         public Label lblTitle2 = new Label();
 
         public AlarmControl()
         {
+            hoverLeave = new HoverLeave(this, base.OnMouseLeave);
             // The layout below is in pixels; the button's font scaling would move it.
             AutoScaleMode = AutoScaleMode.None;
-            leaveTimer.Tick += delegate { OnMouseLeave(EventArgs.Empty); };
             lblAlarm0.Visible = false;
             btnAlarm0.Location = new Point(26, 25);
             btnAlarm0.Size = new Size(10, 10);
@@ -38,22 +39,9 @@ namespace GarvoLor
             lblTitle2.Location = new Point(0, 12);
         }
 
-        readonly Timer leaveTimer = new Timer { Interval = 200 };
-
-        /// <summary>
-        /// Mono raises MouseLeave when the border changes on hover and when the pointer moves
-        /// onto a caption; the hover marker must stay while the pointer is inside.
-        /// When no later MouseLeave comes (after a context menu), a timer raises it once outside.
-        /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
-            if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
-            {
-                leaveTimer.Stop();
-                base.OnMouseLeave(e);
-            }
-            else
-                leaveTimer.Start();
+            hoverLeave.Raise(e);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using GarvoLor;
 
 namespace AquaControls
 {
@@ -12,6 +13,7 @@ namespace AquaControls
     /// </summary>
     public class AnalogDial : UserControl
     {
+        readonly HoverLeave hoverLeave;
         public CheckBox cbxTimeOut = new CheckBox();
         public RadioButton rbn183 = new RadioButton();
         public RadioButton rbn2K = new RadioButton();
@@ -24,6 +26,7 @@ namespace AquaControls
 
         public AnalogDial()
         {
+            hoverLeave = new HoverLeave(this, base.OnMouseLeave);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint, true);
             cbxTimeOut.Visible = false;
             rbn183.Visible = false;
@@ -34,7 +37,6 @@ namespace AquaControls
             Controls.Add(cbxTimeOut);
             Controls.Add(rbn183);
             Controls.Add(rbn2K);
-            leaveTimer.Tick += delegate { OnMouseLeave(EventArgs.Empty); };
         }
 
         public float Value { get { return value; } set { this.value = value; Invalidate(); } }
@@ -66,22 +68,9 @@ namespace AquaControls
         /// <summary>Text of the readout.</summary>
         protected virtual string ReadoutText { get { return displayValue.ToString("0.0"); } }
 
-        readonly Timer leaveTimer = new Timer { Interval = 200 };
-
-        /// <summary>
-        /// Mono raises MouseLeave when the border changes on hover; the pointer is still inside
-        /// then, and the hover marker must stay for the context menu.
-        /// When no later MouseLeave comes (after a context menu), a timer raises it once outside.
-        /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
-            if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
-            {
-                leaveTimer.Stop();
-                base.OnMouseLeave(e);
-            }
-            else
-                leaveTimer.Start();
+            hoverLeave.Raise(e);
         }
 
         /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using GarvoLor;
 
 namespace gauges
 {
@@ -11,6 +12,7 @@ namespace gauges
     /// </summary>
     public class GaugeControl : UserControl
     {
+        readonly HoverLeave hoverLeave;
         public Label lblGaugeName = new Label();
         public CheckBox cbxNoData = new CheckBox();
         public CheckBox cbxN2K = new CheckBox();
@@ -24,6 +26,7 @@ namespace gauges
 
         public GaugeControl()
         {
+            hoverLeave = new HoverLeave(this, base.OnMouseLeave);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint, true);
             lblGaugeName.Dock = DockStyle.Top;
             lblGaugeName.Height = 18;
@@ -38,7 +41,6 @@ namespace gauges
             Controls.Add(cbxNoData);
             Controls.Add(cbxN2K);
             Controls.Add(cbxFuelLevel);
-            leaveTimer.Tick += delegate { OnMouseLeave(EventArgs.Empty); };
         }
 
         public double Position { get { return position; } set { position = value; Invalidate(); } }
@@ -80,22 +82,9 @@ namespace gauges
             }
         }
 
-        readonly Timer leaveTimer = new Timer { Interval = 200 };
-
-        /// <summary>
-        /// Mono raises MouseLeave when the border changes on hover and when the pointer moves
-        /// onto the title; the hover marker must stay while the pointer is inside.
-        /// When no later MouseLeave comes (after a context menu), a timer raises it once outside.
-        /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
-            if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
-            {
-                leaveTimer.Stop();
-                base.OnMouseLeave(e);
-            }
-            else
-                leaveTimer.Start();
+            hoverLeave.Raise(e);
         }
 
         /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>

@@ -10,11 +10,13 @@ namespace GarvoLor
     /// </summary>
     public class PaneControl : UserControl
     {
+        readonly HoverLeave hoverLeave;
         public Label lblTitle = new Label();
         public Label lblPaneData = new Label();
 
         public PaneControl()
         {
+            hoverLeave = new HoverLeave(this, base.OnMouseLeave);
             lblTitle.Dock = DockStyle.Top;
             lblTitle.Height = 22;
             lblTitle.TextAlign = ContentAlignment.MiddleCenter;
@@ -48,11 +50,9 @@ namespace GarvoLor
                 lblPaneData.Text = text;
         }
 
-        /// <summary>The pointer moving onto a label is not a leave of the pane.</summary>
         protected override void OnMouseLeave(EventArgs e)
         {
-            if (!ClientRectangle.Contains(PointToClient(Control.MousePosition)))
-                base.OnMouseLeave(e);
+            hoverLeave.Raise(e);
         }
     }
 }
