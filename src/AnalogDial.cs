@@ -73,16 +73,6 @@ namespace AquaControls
             hoverLeave.Raise(e);
         }
 
-        /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            if (BackColor.A == 255 || Parent == null)
-                base.OnPaintBackground(e);
-            else
-                using (Brush b = new SolidBrush(Parent.BackColor))
-                    e.Graphics.FillRectangle(b, ClientRectangle);
-        }
-
         float AngleOf(float v)
         {
             float min = ScaleMin, max = maxValue;

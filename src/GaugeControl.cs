@@ -87,16 +87,6 @@ namespace gauges
             hoverLeave.Raise(e);
         }
 
-        /// <summary>A transparent control shows its parent's colour behind the drawing.</summary>
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            if (BackColor.A == 255 || Parent == null)
-                base.OnPaintBackground(e);
-            else
-                using (Brush b = new SolidBrush(Parent.BackColor))
-                    e.Graphics.FillRectangle(b, ClientRectangle);
-        }
-
         static Color ZoneColor(string index)
         {
             switch (index)

@@ -78,11 +78,11 @@ namespace GarvoLor
             this.tbxPPR1.Location = new System.Drawing.Point(98, 96);
             this.tbxPPR1.MaxLength = 3;
             this.tbxPPR1.Size = new System.Drawing.Size(40, 20);
-            this.tbxPPR1.KeyPress += new KeyPressEventHandler(this.tbxPPR_KeyPress);
+            this.tbxPPR1.KeyPress += new KeyPressEventHandler(RPMPPRSetup.tbxPPR_KeyPress);
             this.tbxPPR2.Location = new System.Drawing.Point(98, 124);
             this.tbxPPR2.MaxLength = 3;
             this.tbxPPR2.Size = new System.Drawing.Size(40, 20);
-            this.tbxPPR2.KeyPress += new KeyPressEventHandler(this.tbxPPR_KeyPress);
+            this.tbxPPR2.KeyPress += new KeyPressEventHandler(RPMPPRSetup.tbxPPR_KeyPress);
             this.btnSend.Location = new System.Drawing.Point(24, 156);
             this.btnSend.Size = new System.Drawing.Size(56, 24);
             this.btnSend.Text = "Send";
@@ -119,12 +119,6 @@ namespace GarvoLor
             tbxPPR2.Text = CurrentPPR2;
         }
 
-        // Digits only; PPRCommand sends three of them.
-        private void tbxPPR_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
-        }
-
         /// <summary>
         /// The savers copy the current... values over the saved... ones, so those are set here.
         /// </summary>
@@ -134,13 +128,10 @@ namespace GarvoLor
             GlobalClass.currentINBaudRate = cbxINBaud.Text;
             GlobalClass.currentOUTBaudRate = cbxOUTBaud.Text;
             GlobalClass.currentErrorReptOn = cbxErrReport.Checked;
-            GlobalClass.RPM1ppr = tbxPPR1.Text.PadLeft(3, '0');
-            GlobalClass.RPM2ppr = tbxPPR2.Text.PadLeft(3, '0');
             cmd.INputBaudCommand((byte)cbxINBaud.SelectedIndex);
             cmd.OUTputBaudCommand((byte)cbxOUTBaud.SelectedIndex);
             cmd.ErrorMaxCommand(cbxErrReport.Checked);
-            cmd.PPRCommand("Port", GlobalClass.RPM1ppr);
-            cmd.PPRCommand("Stbd", GlobalClass.RPM2ppr);
+            RPMPPRSetup.SendPPR(tbxPPR1.Text, tbxPPR2.Text);
             Rensania_Config.SaveOptionsConfiguration();
             this.Hide();
         }

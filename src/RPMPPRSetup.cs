@@ -41,11 +41,11 @@ namespace GarvoLor
             this.tbxPortPPR.Location = new System.Drawing.Point(88, 12);
             this.tbxPortPPR.MaxLength = 3;
             this.tbxPortPPR.Size = new System.Drawing.Size(40, 20);
-            this.tbxPortPPR.KeyPress += new KeyPressEventHandler(this.tbxPPR_KeyPress);
+            this.tbxPortPPR.KeyPress += new KeyPressEventHandler(tbxPPR_KeyPress);
             this.tbxStbdPPR.Location = new System.Drawing.Point(88, 40);
             this.tbxStbdPPR.MaxLength = 3;
             this.tbxStbdPPR.Size = new System.Drawing.Size(40, 20);
-            this.tbxStbdPPR.KeyPress += new KeyPressEventHandler(this.tbxPPR_KeyPress);
+            this.tbxStbdPPR.KeyPress += new KeyPressEventHandler(tbxPPR_KeyPress);
             this.btnSend.Location = new System.Drawing.Point(12, 72);
             this.btnSend.Size = new System.Drawing.Size(56, 24);
             this.btnSend.Text = "Send";
@@ -80,17 +80,23 @@ namespace GarvoLor
         }
 
         // Digits only; PPRCommand sends three of them.
-        private void tbxPPR_KeyPress(object sender, KeyPressEventArgs e)
+        internal static void tbxPPR_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
-        private void btnSend_Click(object sender, EventArgs e)
+        /// <summary>Keeps the port and stbd PPR in GlobalClass, three digits each, and sends them.</summary>
+        internal static void SendPPR(string port, string stbd)
         {
-            GlobalClass.RPM1ppr = tbxPortPPR.Text.PadLeft(3, '0');
-            GlobalClass.RPM2ppr = tbxStbdPPR.Text.PadLeft(3, '0');
+            GlobalClass.RPM1ppr = port.PadLeft(3, '0');
+            GlobalClass.RPM2ppr = stbd.PadLeft(3, '0');
             CommandSendingRoutines.globalRef.PPRCommand("Port", GlobalClass.RPM1ppr);
             CommandSendingRoutines.globalRef.PPRCommand("Stbd", GlobalClass.RPM2ppr);
+        }
+
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            SendPPR(tbxPortPPR.Text, tbxStbdPPR.Text);
             Rensania_Config.SaveOptionsConfiguration();
             this.Hide();
         }
