@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace GarvoLor
@@ -8,7 +9,18 @@ namespace GarvoLor
         [STAThread]
         static void Main()
         {
-            Application.Run(new Form1());
+            Form1 main = new Form1();
+            // Mono lays the menu and status strips out in its wider 11 pt menu font; these sizes give
+            // their items about the widths Windows gives them.
+            if (Type.GetType("Mono.Runtime") != null)
+                foreach (Control c in main.Controls)
+                    if (c is ToolStrip)
+                    {
+                        c.Font = new Font(c.Font.FontFamily, 8f);
+                        foreach (ToolStripItem item in ((ToolStrip)c).Items)
+                            item.Padding = new Padding(2, 0, 2, 0);
+                    }
+            Application.Run(main);
         }
     }
 }
