@@ -355,7 +355,7 @@ namespace GarvoLor
         public void SetupAnalogColumn(byte aNo)
         {
             // Fills the column from the stored settings, so analogName must already be set. A1–A4
-            // show the 5 V / 20 V choice, and any fullScale other than 5 selects 20 V. A5 hides
+            // show the 5 V / 20 V choice, and any fullScale other than 5 selects 20 V and becomes 20. A5 hides
             // that choice, shows the 40 V label and forces fullScale to 40.
             switch (analogName)
             {
@@ -372,6 +372,7 @@ namespace GarvoLor
                         else
                         {
                             rbnFS20.Checked = true;
+                            fullScale = 20f;
                             Filled.fullScale = true;
                         }
                         cbxField.Items.AddRange(A1FieldSelect);
@@ -389,6 +390,7 @@ namespace GarvoLor
                         else
                         {
                             rbnFS20.Checked = true;
+                            fullScale = 20f;
                             Filled.fullScale = true;
                         }
                         cbxField.Items.AddRange(A2FieldSelect);
@@ -406,6 +408,7 @@ namespace GarvoLor
                         else
                         {
                             rbnFS20.Checked = true;
+                            fullScale = 20f;
                             Filled.fullScale = true;
                         }
                         cbxField.Items.AddRange(A3FieldSelect);
@@ -424,6 +427,7 @@ namespace GarvoLor
                         else
                         {
                             rbnFS20.Checked = true;
+                            fullScale = 20f;
                             Filled.fullScale = true;
                         }
                         cbxField.Items.AddRange(A4FieldSelect);
@@ -2037,12 +2041,14 @@ namespace GarvoLor
 
         private void rbFS05_CheckedChanged(object sender, EventArgs e)
         {
-
+            if (rbFS05.Checked)
+                fullScale = 5f;
         }
 
         private void rbnFS20_CheckedChanged(object sender, EventArgs e)
         {
-
+            if (rbnFS20.Checked)
+                fullScale = 20f;
         }
 
         private void lblFS40_Click(object sender, EventArgs e)

@@ -180,9 +180,11 @@ namespace GarvoLor
         public static Dictionary<string, string> SentencesDetails = new Dictionary<string, string>()
         {
             {"AAM","5,AAM,Waypoint Arrival Alarm,Status: Arrival Circle Entered, Status: Perpendicular passed at waypoint, Arrival Circle Radius, Units of Radius, Waypoint ID"},
+            {"ACK","1,ACK,Acknowledge Alarm, Alarm ID"},
             {"ALM","15,ALM,GPS Almanac Data, Total Number of Messages, Sentence Number, Satellite PRN, GPS Week Number, SV Health, " 
                     +"Eccentricity, Almanac Reference Time, Inclination Angle (Sigma), Rate of Right Ascension (OMEGADOT), Root of Semi-Major Axis, Argument of Perigee (omega), "
                     +"Longitude of Ascension Node (OMEGA), Mean Anomaly (M), Clock Parameter 0, Clock Parameter 1 "},
+            {"ALR","5,ALR,Set Alarm State, UTC of Alarm Change, Alarm ID, Alarm Condition (A/V), Acknowledge State (A/V), Alarm Text"},
             {"BEC","12,BEC,Bearing & Distance to Waypoint - Dead reckoning, UTC of Observation, Waypoint Latitude, N/S, Waypoint Longitude, E/W, Bearing (degrees), T, Bearing (degrees), M, Distance, N, Waypoint ID"},
             {"BOD","6,BOD,Bearing - Origin to Destination, Bearing (degrees), T, Bearing (degrees), M, Destination Waypoint ID, Origin Waypoint ID"},
             {"BWC","12,BWC,Bearing & Distance to Waypoint - Great Circle, UTC of Observation, Waypoint Latitude, N/S, Waypoint Longitude, E/W, Bearing (degrees), T, Bearing (degrees), M, Distance, N, Waypoint ID"},
@@ -197,12 +199,17 @@ namespace GarvoLor
             {"HDG","5,HDG,Heading Deviation & Variation, Magnetic Sensor Heading (degrees), Magnetic Deviation (degrees), E/W, Magnetic Variation (degrees), E/W"},
             {"HDT","2,HDT,Heading - True, Heading (degrees),T"},
             {"HSC","4,HSC,Heading Steering Command, Command Heading (degrees), T, Command Heading (degrees), M"},
+            {"HTC","13,HTC,Heading/Track Control Command, Override, Commanded Rudder Angle, Rudder Direction, Steering Mode, Turn Mode, Rudder Limit, Off-Heading Limit, Radius of Turn, Rate of Turn, Heading to Steer, Off-Track Limit, Commanded Track, Heading Reference"},
+            {"HTD","17,HTD,Heading/Track Control Data, Override, Commanded Rudder Angle, Rudder Direction, Steering Mode, Turn Mode, Rudder Limit, Off-Heading Limit, Radius of Turn, Rate of Turn, Heading to Steer, Off-Track Limit, Commanded Track, Heading Reference, "
+                    +"Rudder Status, Off-Heading Status, Off-Track Status, Vessel Heading"},
             {"MTW","2,MTW,Water Temperature, Temperature (degrees), C"},
+            {"MWD","8,MWD,Wind Direction & Speed, Wind Direction (degrees), T, Wind Direction (degrees), M, Wind Speed (knots), N, Wind Speed (meter/sec), M"},
             {"MWV","5,MWV,Wind Speed & Angle, Wind Angle (degrees), Reference (R/T), Wind Speed, Wind Speed Units (K/M/N), Status"},
             {"NOLE","2,NOLE,IxvaLio MD33 Error Sentence, Error Channel, Error Type"},
             {"NOLP","10,NOLP,IxvaLio MD33 (Port) Analog Input, Alarm Status 1, Alarm Status 2, Alarm Status 3, Alarm Status 4, Alarm Status 5, Analog A1, Analog A2, Analog A3, Analog A4, Analog A5"},
             {"NOLS","10,NOLS,IxvaLio MD33 (Stbd) Analog Input,Alarm Status 1, Alarm Status 2, Alarm Status 3, Alarm Status 4, Alarm Status 5, Analog A1, Analog A2, Analog A3, Analog A4, Analog A5"},
             {"OSD","9,OSD,Own Ship Data, Heading True (degrees), Heading Status, Vessel Course True (degrees), Course Reference (B/M/W/R/P), Vessel Speed, Speed Reference (B/M/W/R/P), Vessel Set True (degrees), Vessel Drift (speed), Speed Units (K/N/S)"},
+            {"RMA","11,RMA,Recommend Minimum Specific Loran-C Data, Data Status, Latitude, N/S, Longitude, E/W, Time Difference A, Time Difference B, Speed Over Ground (knots), Track Made Good (degrees), Magnetic Variation (degrees), E/W"},
             {"RMB","14,RMB,Recommend Minimum Navigation Information, Data Status, Cross Track Error (naut miles), L/R, Original Waypoint ID, "
             + "Destination Waypoint ID, Destination Latitude, N/S, Destination Longitude, E/W, Range to Destination (naut. miles), "
             +"Bearing to Destination True (degrees), Destination Closing Velocity (knots), Arrival Status, Checksum"},

@@ -293,8 +293,9 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Controls are enabled before the open is tried. A failed open leaves them enabled, while
-        /// the button and status text go back to "Connect".
+        /// Controls are enabled before the open is tried. A failed open disables them again and
+        /// gives the displays their no-data look, while the button and status text go back to
+        /// "Connect".
         /// </summary>
         public void OpenPort()
         {
@@ -315,6 +316,7 @@ namespace GarvoLor
                 System.Windows.Forms.MessageBox.Show("Ensure that no other devices are using selected comPort(ie Hyperterminal).", "Tips for correction...",System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Asterisk);
                 btnConnect.Text = "Connect";
+                EnableControls(false);
 
                 Form1.globalRef.connectToolStripMenuItem.Text = "Connect";
                 Form1.globalRef.toolStripStatusLabel3.Text = "Not Connected";

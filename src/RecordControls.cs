@@ -18,8 +18,8 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// "||" and "| |" both mean recording, and the designer starts with "| |". Only the button
-        /// text and the REC colours change here.
+        /// "||" and "| |" both mean recording, and the designer starts with "| |". The button text
+        /// is the paused state, which timer1_Tick reads: while it shows "// " no record is written.
         /// </summary>
         private void btnPause_Click(object sender, EventArgs e)
         {
@@ -119,7 +119,7 @@ namespace GarvoLor
 
             if (Form1.globalRef.RecorderOpen == true)
             {
-                if (Form1.globalRef.bLog == true)
+                if (Form1.globalRef.bLog == true && btnPause.Text != "// ")
                 {
                     timer1.Stop();
                     pLog.GatherDisplayedData();

@@ -263,8 +263,7 @@ namespace GarvoLor
 
             foreach (var item in fileEntries)
             {
-                var index = item.LastIndexOf("\\");
-                var tempString = item.Remove(0, index + 1);
+                var tempString = Path.GetFileName(item);
 
                 // Exact, case-sensitive comparison against the bare file name.
                 if (fileName == tempString)

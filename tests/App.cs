@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarvoLor;
 using Xunit;
@@ -100,8 +103,48 @@ namespace GarvoLor.Tests
         /// <summary>On the UI thread, calls an event handler of owner (e.g. "btnOK_Click") as its control would.</summary>
         public static void Handler(object owner, string name)
         {
-            Ui(() => owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(owner, new object[] { owner, EventArgs.Empty }));
+            Ui(() => Call(owner, name, owner, EventArgs.Empty));
+        }
+
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static int answering;
+
+        /// <summary>
+        /// Answers the next message boxes the program shows, one button each, from a thread of its
+        /// own, and gives their texts (null for a box that did not come within 10 s, or before the
+        /// next call of Answer).
+        /// </summary>
+        public static Task<string[]> Answer(params DialogResult[] buttons)
+        {
+            int call = Interlocked.Increment(ref answering);
+            return Task.Run(() =>
+            {
+                var answered = new List<Form>();
+                for (int tries = 0; answered.Count < buttons.Length && tries < 200 && answering == call; tries++)
+                {
+                    Thread.Sleep(50);
+                    Main.Invoke(new MethodInvoker(() =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !answered.Contains(f));
+                        if (box == null)
+                            return;
+                        box.DialogResult = buttons[answered.Count];
+                        answered.Add(box);
+                    }));
+                }
+                return buttons.Select((b, i) => i < answered.Count ? (string)Field(answered[i], "msgbox_text") : null).ToArray();
+            });
         }
 
         static void CopyFolder(string from, string to)

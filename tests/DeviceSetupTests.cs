@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GarvoLor;
 using Xunit;
@@ -10,18 +9,6 @@ namespace GarvoLor.Tests
 {
     public class DeviceSetupTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         static object Global(string name)
         {
             return typeof(Form1).Assembly.GetType("GarvoLor.GlobalClass").GetField(name).GetValue(null);
@@ -30,7 +17,7 @@ namespace GarvoLor.Tests
         static object LastCommand()
         {
             Type t = typeof(Form1).Assembly.GetType("GarvoLor.CommandSendingRoutines");
-            return Field(t.GetField("globalRef").GetValue(null), "CommandData");
+            return App.Field(t.GetField("globalRef").GetValue(null), "CommandData");
         }
 
         static string[] Options()
@@ -45,14 +32,14 @@ namespace GarvoLor.Tests
             App.Ui(() =>
             {
                 Form1 f = App.Main;
-                Call(f, "rPMPPRSetupToolStripMenuItem_Click", f, EventArgs.Empty);
+                App.Call(f, "rPMPPRSetupToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal(Global("RPM1ppr"), f.pprSet.tbxPortPPR.Text);
                 f.pprSet.tbxPortPPR.Text = "12";
                 f.pprSet.tbxStbdPPR.Text = "000";
                 f.pprSet.btnSend.PerformClick();
                 Assert.False(f.pprSet.Visible);
                 Assert.Equal("@N1S-", LastCommand());
-                Call(f, "rPMPPRSetupToolStripMenuItem_Click", f, EventArgs.Empty);
+                App.Call(f, "rPMPPRSetupToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal("012", f.pprSet.tbxPortPPR.Text);
                 f.pprSet.Close();
                 Assert.False(f.pprSet.IsDisposed);
@@ -65,7 +52,7 @@ namespace GarvoLor.Tests
         {
             App.Ui(() =>
             {
-                Call(App.Main, "openMD33Options");
+                App.Call(App.Main, "openMD33Options");
                 MD33OptionSet m = App.Main.md33Opt;
                 m.cbxOUTBaud.SelectedIndex = 3;
                 m.cbxErrReport.Checked = false;
@@ -73,7 +60,7 @@ namespace GarvoLor.Tests
                 m.btnSend.PerformClick();
                 Assert.False(m.Visible);
                 Assert.Equal("@N1S+", LastCommand());
-                Call(App.Main, "openMD33Options");
+                App.Call(App.Main, "openMD33Options");
                 Assert.Equal("38400", App.Main.md33Opt.cbxOUTBaud.Text);
                 App.Main.md33Opt.btnCancel.PerformClick();
             });
@@ -96,9 +83,9 @@ namespace GarvoLor.Tests
                 Assert.True(n.Enabled);
             });
             object tank = Global("stbdFuelCap");
-            Assert.Equal("120", Field(tank, "tankSize"));
-            Assert.Equal("Liters", Field(tank, "units"));
-            Assert.Equal("3", Field(tank, "X1"));
+            Assert.Equal("120", App.Field(tank, "tankSize"));
+            Assert.Equal("Liters", App.Field(tank, "units"));
+            Assert.Equal("3", App.Field(tank, "X1"));
         }
 
         [Fact]
@@ -109,7 +96,7 @@ namespace GarvoLor.Tests
                 CANSetupUtility n = App.Main.n2kSetup;
                 AnalogDataEntry a4 = n.analogs[3];
                 a4.AnalogNo = 3;    // as [Analog Calibrations] sets it
-                ComboBox units = (ComboBox)Field(a4, "cbxUnits");
+                ComboBox units = (ComboBox)App.Field(a4, "cbxUnits");
                 units.SelectedIndex = 0;
                 units.SelectedIndex = 1;
                 Assert.Equal("Port", n.capacity.TankSide);
@@ -124,7 +111,7 @@ namespace GarvoLor.Tests
             App.Ui(() =>
             {
                 CANSetupUtility n = App.Main.n2kSetup;
-                Call(n, "portSideToolStripMenuItem_Click", n, EventArgs.Empty);
+                App.Call(n, "portSideToolStripMenuItem_Click", n, EventArgs.Empty);
                 DetailDisplay d = n.detailed;
                 Assert.True(d.Visible);
                 Assert.EndsWith("[Port]", d.Text);
@@ -133,6 +120,28 @@ namespace GarvoLor.Tests
                 d.Close();
                 Assert.False(d.IsDisposed);
             });
+        }
+
+        [Fact]
+        public void AnalogGaugeVoltsAreCheckedAgainstTheTickedFullScale()
+        {
+            var boxes = App.Answer(DialogResult.OK, DialogResult.OK);
+            App.Ui(() =>
+            {
+                App.Call(App.Main, "analogSetupUtilityToolStripMenuItem_Click", App.Main, EventArgs.Empty);
+                AnalogDataEntry a1 = App.Main.n2kSetup.analogs[0];
+                var volt = (TextBox)App.Field(a1, "tbxVolt1");
+                Func<string, string> enter = v => { volt.Text = v; a1.CheckVolt1Value(); return volt.Text; };
+                Assert.True(a1.rbnFS20.Checked);
+                Assert.Equal("3", enter("3"));
+                Assert.Equal("", enter("25"));
+                a1.rbFS05.Checked = true;
+                Assert.Equal("4", enter("4"));
+                Assert.Equal("", enter("6"));
+                Assert.Equal(5f, a1.FullScaleVolts);
+                App.Main.n2kSetup.Close();
+            });
+            Assert.All(boxes.Result, text => Assert.StartsWith("Gauge Volt 1 cannot be greater than Full Scale Volts", text));
         }
     }
 }

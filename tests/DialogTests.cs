@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Windows.Forms;
 using GarvoLor;
 using Xunit;
 
@@ -74,7 +76,7 @@ namespace GarvoLor.Tests
         {
             App.Ui(() =>
             {
-                var help = (System.Windows.Forms.ToolStripMenuItem)App.Main.MainMenuStrip.Items["helToolStripMenuItem"];
+                var help = (ToolStripMenuItem)App.Main.MainMenuStrip.Items["helToolStripMenuItem"];
                 var item = help.DropDownItems["aboutToolStripMenuItem"];
                 item.PerformClick();
                 App.Main.about.btnOK.PerformClick();
@@ -82,6 +84,109 @@ namespace GarvoLor.Tests
                 item.PerformClick();
                 Assert.True(App.Main.about.Visible);
                 App.Main.about.btnOK.PerformClick();
+            });
+        }
+
+        /// <summary>Sets a dial or meter setup form's title and range, then presses its Apply.</summary>
+        static void Apply(AnalogSetupForm form, string title, int min, int max)
+        {
+            form.tbxTitle.Text = title;
+            ((NumericUpDown)App.Field(form, "nudAnalogmin")).Value = min;
+            ((NumericUpDown)App.Field(form, "nudAnalogmax")).Value = max;
+            App.Call(form, "btnApply_Click", form, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void DialAndMeterSetupApplyTitleAndRangeButRefuseMinNotBelowMax()
+        {
+            var boxes = App.Answer(DialogResult.OK);
+            App.Ui(() =>
+            {
+                Form1 f = App.Main;
+                f.DialSetupOpen(4);
+                Apply(f.gauges, "Coolant", 10, 200);
+                Assert.Equal("Coolant", f.dialCtl[4].DialText1);
+                Assert.Equal(new[] { 10f, 200f }, new[] { f.dialCtl[4].MinValue, f.dialCtl[4].MaxValue });
+                f.gauges.Close();
+
+                f.GaugeSetupOpen(2);
+                Apply(f.gauges, "Bilge", 50, 50);
+                Assert.NotEqual("Bilge", f.gaugeCtl[2].GaugeName);
+                Apply(f.gauges, "Bilge", -20, 150);
+                Assert.Equal("Bilge", f.gaugeCtl[2].GaugeName);
+                Assert.Equal(new[] { -20.0, 150.0 }, new[] { f.gaugeCtl[2].Minimum, f.gaugeCtl[2].Maximum });
+                Assert.True(f.gaugeCtl[2].GaugeON);
+                f.gauges.Close();
+            });
+            Assert.Equal("Min must be less than Max ", boxes.Result[0]);
+        }
+
+        [Fact]
+        public void ImportCalibrationCopiesTheUtilitysFileOrSaysItIsNotInstalled()
+        {
+            string utility = Path.Combine(App.Home, "myMD33Setup_files"), cal = Path.Combine(App.Home, "myGarvoLor_files", "config_Files", "MD33_Conf.cfg");
+            string original = File.ReadAllText(cal), imported = original.Replace("0,A1,True,0,0,0,0,5,100,", "0,A1,True,0,0,0,0,5,80,");
+            Action import = () => App.Ui(() => App.Call(App.Main, "importMD33ToolStripMenuItem_Click", App.Main, EventArgs.Empty));
+            try
+            {
+                var boxes = App.Answer(DialogResult.OK);
+                import();
+                Assert.Contains("not been installed", boxes.Result[0]);
+                Assert.Equal(original, File.ReadAllText(cal));
+
+                Directory.CreateDirectory(utility);
+                File.WriteAllText(Path.Combine(utility, "MD33_Conf.cfg"), imported);
+                boxes = App.Answer(DialogResult.OK);
+                import();
+                Assert.Contains("successfully imported", boxes.Result[0]);
+                Assert.Equal(imported, File.ReadAllText(cal));
+            }
+            finally
+            {
+                File.WriteAllText(cal, original);
+                if (Directory.Exists(utility))
+                    Directory.Delete(utility, true);
+            }
+        }
+
+        [Fact]
+        public void ExitCancelKeepsTheWindowAndYesSavesAnAppliedChange()
+        {
+            App.Ui(() =>
+            {
+                App.Main.DisplaySetupOpen();
+                App.Main.display.rbn12.Checked = true;
+                App.Main.display.btnApply.PerformClick();
+                App.Main.display.btnCancel.PerformClick();
+            });
+            var boxes = App.Answer(DialogResult.Cancel);
+            App.Ui(() => App.Call(App.Main, "exitToolStripMenuItem_Click", App.Main, EventArgs.Empty));
+            Assert.Contains("Do you wish to save settings and close?", boxes.Result[0]);
+            Assert.True(App.Ui(() => App.Main.Visible));
+            Assert.DoesNotContain("12 hour,", Settings());
+
+            // Yes lets the window close; the handler is called as Close calls it, so the test run goes on.
+            boxes = App.Answer(DialogResult.Yes);
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            App.Ui(() => App.Call(App.Main, "Form1_FormClosing", App.Main, closing));
+            Assert.NotNull(boxes.Result[0]);
+            Assert.False(closing.Cancel);
+            Assert.Contains("12 hour,", Settings());
+        }
+
+        [Fact]
+        public void TroubleshootConsoleShowsACommandSent()
+        {
+            App.Ui(() =>
+            {
+                Form1 f = App.Main;
+                App.Call(f, "troubleshootToolStripMenuItem_Click", f, EventArgs.Empty);
+                Assert.True(f.console.Visible);
+                App.Call(f, "rPMPPRSetupToolStripMenuItem_Click", f, EventArgs.Empty);
+                f.pprSet.tbxPortPPR.Text = "021";
+                f.pprSet.btnSend.PerformClick();
+                Assert.Contains("info,:Command Sends:,@P021", f.console.rtfConsole.Text);
+                f.console.Hide();
             });
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using GarvoLor;
 using Xunit;
@@ -157,6 +158,27 @@ namespace GarvoLor.Tests
         {
             Assert.Equal("1234h:00m:00s", ProcessN2KData.globalRef.SetHHMMSSforEHR((1234L * 3600).ToString()));
             Assert.Equal("0002.5", ProcessN2KData.globalRef.SetHHHHforEHR("9000"));
+        }
+
+        [Fact]
+        public void PaneSetOnMwdWindSpeedShowsItAndOKSavesThePaneLine()
+        {
+            PaneSetup p = App.Ui(() =>
+            {
+                DataPanes.globalRef.PaneSetupOpen(2);
+                PaneSetup setup = DataPanes.globalRef.pane;
+                setup.cbxDevID.SelectedItem = "WI";
+                setup.cbxSentence.SelectedItem = "MWD";
+                setup.cbxFields.SelectedItem = "Wind Speed (knots)";
+                setup.tbxPaneLabel.Text = "Wind kn";
+                App.Call(setup, "btnApply_Click", setup, EventArgs.Empty);
+                Assert.Equal("Wind kn", DataPanes.globalRef.paneCtl[2].lblTitle.Text);
+                return setup;
+            });
+            Feed("$WIMWD,270.0,T,265.0,M,12.5,N,6.4,M*00");
+            App.Ui(() => Assert.Equal("12.5", DataPanes.globalRef.paneCtl[2].lblPaneData.Text));
+            App.Handler(p, "btnOK_Click");
+            Assert.Contains("\r\n2,24,15,4,8,Wind kn,MWD,False,", File.ReadAllText(Path.Combine(App.Home, "myGarvoLor_files", "RensaniaSettings.cfg")));
         }
     }
 }

@@ -53,18 +53,36 @@ namespace GarvoLor.Tests
             Assert.Contains("| Oil Press | On | Port \r\n", Read(ProcessLogFile.AlarmslogFilename));
         }
 
+        /// <summary>Starts a recording of the given seconds from View > Log Data, on the UI thread.</summary>
+        static RecordControls StartRecording(int seconds)
+        {
+            App.Main.OpenLogForm();
+            App.Main.log.nudSeconds.Value = seconds;
+            App.Main.log.btnStart.PerformClick();
+            return App.Main.recordControls1;
+        }
+
+        /// <summary>One second of the recorder's timer1.</summary>
+        static void Tick(RecordControls r)
+        {
+            App.Call(r, "timer1_Tick", r.timer1, EventArgs.Empty);
+        }
+
+        static string[] LastRecording()
+        {
+            string folder = Path.Combine(App.Home, "myGarvoLor_files", "log files", "MD33 Data Log Files");
+            return File.ReadAllLines(Directory.GetFiles(folder, "*.log", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last());
+        }
+
         [Fact]
         public void RecordingWritesOneRecordPerSecondThenEnds()
         {
-            string folder = Path.Combine(App.Home, "myGarvoLor_files", "log files", "MD33 Data Log Files");
             App.Ui(() =>
             {
-                App.Main.OpenLogForm();
-                App.Main.log.nudSeconds.Value = 3;
-                App.Main.log.btnStart.PerformClick();
-                Assert.True(App.Main.recordControls1.Visible);
+                RecordControls r = StartRecording(3);
+                Assert.True(r.Visible);
                 for (int i = 0; i < 3; i++)
-                    App.Main.recordControls1.LogSyncTimr_Tick(null, EventArgs.Empty);
+                    Tick(r);
             });
             App.Ui(() =>
             {
@@ -72,11 +90,28 @@ namespace GarvoLor.Tests
                 Assert.False(App.Main.recordControls1.Visible);
                 Assert.False(App.Main.recordControls1.timer1.Enabled);
             });
-            string file = Directory.GetFiles(folder, "*.log", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTime).Last();
-            string[] lines = File.ReadAllLines(file);
+            string[] lines = LastRecording();
             Assert.Equal(4, lines.Length);
             Assert.StartsWith("StatusCodes,TimeStamp,PM1,", lines[0]);
             Assert.StartsWith("Not Connected,", lines[3]);
+        }
+
+        [Fact]
+        public void PausedRecorderWritesNoRecordsUntilResumed()
+        {
+            App.Ui(() =>
+            {
+                RecordControls r = StartRecording(2);
+                App.Call(r, "btnPause_Click", r, EventArgs.Empty);
+                for (int i = 0; i < 3; i++)
+                    Tick(r);
+                Assert.True(App.Main.bLog);
+                App.Call(r, "btnPause_Click", r, EventArgs.Empty);
+                Tick(r);
+                Tick(r);
+            });
+            Assert.False(App.Ui(() => App.Main.bLog));
+            Assert.Equal(3, LastRecording().Length);
         }
 
         [Fact]
@@ -100,25 +135,73 @@ namespace GarvoLor.Tests
             });
         }
 
+        /// <summary>File > Save Configuration under a name, answering its message boxes; gives their texts.</summary>
+        static string[] Save(string name, params DialogResult[] answers)
+        {
+            var boxes = App.Answer(answers);
+            App.Ui(() =>
+            {
+                App.Main.OpenSaverGUI();
+                ((TextBox)App.Field(App.Main.saver, "tbxFileName")).Text = name;
+                App.Call(App.Main.saver, "btnSave_Click", App.Main.saver, EventArgs.Empty);
+            });
+            return boxes.Result;
+        }
+
+        /// <summary>File > Load Configuration of a file in the settings folder, on the UI thread.</summary>
+        static void Load(string name)
+        {
+            App.Main.OpenLoaderGUI();
+            App.Main.loader.lbxConfigFiles.SelectedItem = name;
+            App.Main.loader.btnOK.PerformClick();
+        }
+
+        static void ApplyPort(string name)
+        {
+            App.Main.ComPortSetupOpen();
+            App.Main.comPort.cbxPort.Text = name;
+            App.Main.comPort.btnApply.PerformClick();
+            App.Main.comPort.btnCancel.PerformClick();
+        }
+
+        [Fact]
+        public void SavedConfigurationIsAppliedByLoadConfiguration()
+        {
+            App.Ui(() => ApplyPort("COM5"));
+            Assert.Equal(new[] { "Settings Saved. " }, Save("harbour", DialogResult.OK));
+            App.Ui(() =>
+            {
+                ApplyPort("COM1");
+                Load("harbour.cfg");
+                Assert.Equal("COM5/4800", App.Main.toolStripStatusLabel2.Text);
+                Load("RensaniaSettings.cfg");
+                App.Main.configFilename = null;
+            });
+        }
+
+        [Fact]
+        public void SavingUnderTheSettingsNameAsksFirst()
+        {
+            string settings = Path.Combine(App.Home, "myGarvoLor_files", "RensaniaSettings.cfg");
+            File.SetLastWriteTime(settings, new DateTime(2020, 1, 1));
+            string[] boxes = Save("RensaniaSettings", DialogResult.No);
+            Assert.StartsWith("Continuing will overwrite config file.", boxes[0]);
+            Assert.Equal(new DateTime(2020, 1, 1), File.GetLastWriteTime(settings));
+        }
+
         [Fact]
         public void LoadConfigurationAppliesASavedFileTwice()
         {
             string dir = Path.Combine(App.Home, "myGarvoLor_files");
             File.WriteAllText(Path.Combine(dir, "boat.cfg"), File.ReadAllText(Path.Combine(dir, "RensaniaSettings.cfg"))
                 .Replace("1,True,D,Water Temp", "1,True,D,Coolant").Replace("COM1,4800", "COM3,9600"));
-            Action<string> load = name =>
-            {
-                App.Main.OpenLoaderGUI();
-                App.Main.loader.lbxConfigFiles.SelectedItem = name;
-                App.Main.loader.btnOK.PerformClick();
-            };
             App.Ui(() =>
             {
-                load("boat.cfg");
+                Load("boat.cfg");
                 Assert.Equal("Coolant", App.Main.dialCtl[1].DialText1);
                 Assert.Equal("COM3/9600", App.Main.toolStripStatusLabel2.Text);
                 Assert.EndsWith("boat.cfg", App.Main.configFilename);
-                load("RensaniaSettings.cfg");
+                Load("RensaniaSettings.cfg");
                 Assert.Equal("Water Temp", App.Main.dialCtl[1].DialText1);
                 Assert.Equal("COM1/4800", App.Main.toolStripStatusLabel2.Text);
                 App.Main.configFilename = null;
