@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using GarvoLor;
 using Xunit;
@@ -188,6 +192,90 @@ namespace GarvoLor.Tests
                 Assert.Contains("info,:Command Sends:,@P021", f.console.rtfConsole.Text);
                 f.console.Hide();
             });
+        }
+
+        /// <summary>The mail stand-in at mail.example:587 (a hosts line points it here) delivers into a Maildir.</summary>
+        [Fact]
+        public void TroubleshootConsoleEmailsItsTextAndNeedsASender()
+        {
+            string maildir = Path.Combine(App.Home, "mail");
+            var smtpd = Process.Start(new ProcessStartInfo("aiosmtpd", "-n -l mail.example:587 -c aiosmtpd.handlers.Mailbox \"" + maildir + "\"") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 100 && !Listening(); i++)
+                    Thread.Sleep(100);
+                extConsole console = App.Main.console;
+                App.Ui(() =>
+                {
+                    App.Call(App.Main, "troubleshootToolStripMenuItem_Click", App.Main, EventArgs.Empty);
+                    App.Call(console, "btnEmail_Click", console, EventArgs.Empty);
+                    console.Info("@P021", ":Command Sends:");
+                    ((TextBox)App.Field(console, "tbxEmailAddress")).Text = "ann@boat.example";
+                    ((TextBox)App.Field(console, "tbxSubj")).Text = "Port PPR trouble";
+                    console.rtfComment.Text = "PPR sent twice";
+                });
+                var boxes = App.Answer(DialogResult.OK);
+                App.Handler(console, "btnSendEmail_Click");
+                Assert.Equal("Email Sent Successfully!!", boxes.Result[0]);
+                string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
+                Assert.Contains("From: ann@boat.example", mail);
+                Assert.Contains("Subject: Port PPR trouble", mail);
+                Assert.Contains("User's Comment: PPR sent twice", mail);
+                Assert.Contains(",info,:Command Sends:,@P021", mail);
+                Assert.Equal("", App.Ui(() => console.rtfConsole.Text));
+
+                App.Ui(() =>
+                {
+                    console.Info("@S000", ":Command Sends:");
+                    ((TextBox)App.Field(console, "tbxEmailAddress")).Text = "";
+                });
+                boxes = App.Answer(DialogResult.OK);
+                App.Handler(console, "btnSendEmail_Click");
+                Assert.StartsWith("Cannot send message: ", boxes.Result[0]);
+                Assert.Single(Directory.GetFiles(Path.Combine(maildir, "new")));
+                Assert.Contains(",info,:Command Sends:,@S000", App.Ui(() => console.rtfConsole.Text));
+                App.Ui(() => console.Hide());
+            }
+            finally
+            {
+                smtpd.Kill();
+            }
+        }
+
+        static bool Listening()
+        {
+            try
+            {
+                new TcpClient("mail.example", 587).Close();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void HelpHandsTheViewerTheHelpFile()
+        {
+            // As run.sh does, the help files go into the program's current directory; the viewer
+            // records the path it is handed.
+            Form1 main = App.Main;
+            string help = Path.Combine(Directory.GetCurrentDirectory(), "help files");
+            Directory.CreateDirectory(help);
+            foreach (string f in Directory.GetFiles(Path.Combine(App.Repo, "help files")))
+                File.Copy(f, Path.Combine(help, Path.GetFileName(f)), true);
+            string viewer = Path.Combine(App.Home, "viewer"), seen = viewer + ".out";
+            File.WriteAllText(viewer, "#!/bin/sh\nprintf %s \"$1\" > \"" + seen + "\"\n");
+            Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            App.Ui(() => App.Call(main, "helpToolStripMenuItem_Click", main, EventArgs.Empty));
+            for (int i = 0; i < 100 && !File.Exists(seen); i++)
+                Thread.Sleep(100);
+            string chm = File.ReadAllText(seen);
+            Assert.Equal(Path.Combine(help, "GarvoLorHelp.chm"), chm);
+            using (var file = new BinaryReader(File.OpenRead(chm)))
+                Assert.Equal("ITSF", new string(file.ReadChars(4)));
         }
     }
 }
