@@ -36,11 +36,12 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Closing only hides the window and cancels the close, so this instance and globalRef stay
-        /// valid for later updates.
+        /// A user's close only hides the window and cancels the close, so this instance and
+        /// globalRef stay valid for later updates.
         /// </summary>
         private void CommentDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
 
@@ -150,19 +151,21 @@ namespace GarvoLor
             try
             {
                 // ASCII encoding turns any non-ASCII character into '?'; only IOException is
-                // caught here.
-                StreamWriter writer = new StreamWriter(entirePath, true, Encoding.ASCII);
-                writer.AutoFlush = false;
+                // caught here, after using has closed the file.
+                using (StreamWriter writer = new StreamWriter(entirePath, true, Encoding.ASCII))
+                {
+                    writer.AutoFlush = false;
 
-                writer.Write( " ");
+                    writer.Write( " ");
 
-                // The buffer is never emptied here, so each file repeats everything logged since
-                // start.
-                writer.Write(shipsLogEntry.ToString());
+                    // The buffer is never emptied here, so each file repeats everything logged
+                    // since start.
+                    writer.Write(shipsLogEntry.ToString());
 
-                writer.WriteLine("");
-                writer.Flush();
-                writer.Close();
+                    writer.WriteLine("");
+                    writer.Flush();
+                    writer.Close();
+                }
             }
             catch (IOException e)
             {
@@ -181,16 +184,18 @@ namespace GarvoLor
 
             try
             {
-                StreamWriter writer = new StreamWriter(entirePath, true, Encoding.ASCII);
-                writer.AutoFlush = false;
+                using (StreamWriter writer = new StreamWriter(entirePath, true, Encoding.ASCII))
+                {
+                    writer.AutoFlush = false;
 
-                writer.Write( " ");
+                    writer.Write( " ");
 
-                writer.Write(alarmsEntry.ToString());
+                    writer.Write(alarmsEntry.ToString());
 
-                writer.WriteLine("");
-                writer.Flush();
-                writer.Close();
+                    writer.WriteLine("");
+                    writer.Flush();
+                    writer.Close();
+                }
             }
             catch (IOException e)
             {

@@ -215,6 +215,7 @@ namespace GarvoLor
         private void btnConnect_TextChanged(object sender, EventArgs e)
         {
             SetPicFiles();
+            Image oldLogo = Form1.globalRef.pbxLogo.Image;
             if (btnConnect.Text == "Connect")
             {
                 Form1.globalRef.pbxLogo.Image = Image.FromFile(SelectedDisconnectLogoFilename);
@@ -223,6 +224,8 @@ namespace GarvoLor
             {
                 Form1.globalRef.pbxLogo.Image = Image.FromFile(SelectedConnectLogoFilename);
             }
+            // The replaced logo is disposed, which releases its file and handle.
+            if (oldLogo != null) oldLogo.Dispose();
         }
 
         /// <summary>
@@ -295,7 +298,7 @@ namespace GarvoLor
         /// <summary>
         /// Controls are enabled before the open is tried. A failed open disables them again and
         /// gives the displays their no-data look, while the button and status text go back to
-        /// "Connect".
+        /// "Connect" and the terminal flags and Log Data that the caller set are cleared.
         /// </summary>
         public void OpenPort()
         {
@@ -320,6 +323,9 @@ namespace GarvoLor
 
                 Form1.globalRef.connectToolStripMenuItem.Text = "Connect";
                 Form1.globalRef.toolStripStatusLabel3.Text = "Not Connected";
+                SerialRoutines.globalRef.BTerminal = false;
+                GlobalClass.bTerminal = false;
+                Form1.globalRef.logDataToolStripMenuItem.Enabled = false;
 
                 String m = String.Format("Error opening my port: {0}", e.Message);
                 extConsole.globalRef.Error(m,": Open Port Error  :");
@@ -619,16 +625,16 @@ namespace GarvoLor
 
         /// <summary>
         /// The four characters after the first '[' in the query reply become the serial number. For
-        /// example, "xx[1234..." shows "MD33(Ser#1234)". The reply needs at least four characters
-        /// after the bracket. When there is no '[', or it is the first character, the label and the
-        /// query buffer are left as they are.
+        /// example, "xx[1234..." shows "MD33(Ser#1234)". When there is no '[', it is the first
+        /// character, or fewer than four characters follow it, the label and the query buffer are
+        /// left as they are.
         /// </summary>
         private void setSerialNumber()
         {
             string queryReturn = GlobalClass.query.ToString();
             int n = queryReturn.IndexOf('[');
 
-            if (n > 0)
+            if (n > 0 && queryReturn.Length >= n + 5)
             {
                 string serialNumStr = queryReturn.Substring(n + 1, 4);
 

@@ -132,6 +132,7 @@ namespace GarvoLor
 
         private void SaveLogSet_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }
@@ -265,8 +266,9 @@ namespace GarvoLor
             {
                 var tempString = Path.GetFileName(item);
 
-                // Exact, case-sensitive comparison against the bare file name.
-                if (fileName == tempString)
+                // Case-insensitive comparison against the bare file name, as the file system
+                // matches names.
+                if (string.Equals(fileName, tempString, StringComparison.OrdinalIgnoreCase))
                 {
                     fileCount++;
                 }

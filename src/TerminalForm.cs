@@ -15,6 +15,7 @@ namespace GarvoLor
         {
             InitializeComponent();
             globalRef = this;
+            this.FormClosing += new FormClosingEventHandler(this.TerminalForm_FormClosing);
 
             this.Opacity = 5;
 
@@ -39,11 +40,12 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Closing is cancelled and the window hidden instead, so the single instance kept in
-        /// globalRef stays alive and can be shown again.
+        /// A user's close is cancelled and the window hidden instead, so the single instance kept
+        /// in globalRef stays alive and can be shown again.
         /// </summary>
         private void TerminalForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
             Form1.globalRef.OpenTerminalWindow();

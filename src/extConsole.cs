@@ -34,6 +34,8 @@ namespace GarvoLor
         }
 
         public string consoleSavePath;
+        // How much of rtfConsole's text is already in the log file.
+        private int consoleSavedLength;
         
         private void extConsole_Load(object sender, EventArgs e)
         {
@@ -42,14 +44,19 @@ namespace GarvoLor
         
 
         /// <summary>
-        /// Checking asks for a log file and then starts the 5000 ms timer; the timer starts even
-        /// when the dialog is cancelled.
+        /// Checking asks for a log file and then starts the 5000 ms timer; a cancelled dialog
+        /// keeps the file chosen before, and with none the box is cleared again.
         /// </summary>
         private void cbxSaveConsole_CheckedChanged(object sender, EventArgs e)
         {
             if (cbxSaveConsole.CheckState == CheckState.Checked)
             {
                 SaveConsoleLogStart();
+                if (consoleSavePath == null)
+                {
+                    cbxSaveConsole.Checked = false;
+                    return;
+                }
                 timer1.Enabled = true;
                 timer1.Start();
             }
@@ -116,16 +123,18 @@ namespace GarvoLor
                 string filePath = consoleSavePath;
                 if (cbxSaveConsole.CheckState == CheckState.Checked)
                 {
-                    // Once the box holds 100000 characters, the file is rewritten (append false)
-                    // with the passed text and the box is cleared instead of appended to.
+                    // Once the box holds 100000 characters, its text not yet in the file and the
+                    // passed text are appended to the file and the box is cleared instead of
+                    // appended to.
                     if (rtfConsole.Text.Length >= 100000)
                     {
-                        StreamWriter logWriter = new StreamWriter(filePath, false, Encoding.ASCII);
+                        StreamWriter logWriter = new StreamWriter(filePath, true, Encoding.ASCII);
                         logWriter.AutoFlush = false;
-                        logWriter.Write(text);
+                        logWriter.Write(rtfConsole.Text.Substring(consoleSavedLength) + text + "\n");
                         logWriter.Flush();
                         logWriter.Close();
                         rtfConsole.Text = "";
+                        consoleSavedLength = 0;
                         rtfConsole.Refresh();
                     }
                     else
@@ -156,8 +165,25 @@ namespace GarvoLor
             // write.
             timer1.Stop();
             rtfConsole.SelectAll();
-            string consoleText = rtfConsole.SelectedText;
-            UpdateTextBox(consoleText);
+            // Text gives the same as SelectedText after SelectAll, which Mono leaves empty after
+            // AppendText.
+            string consoleText = rtfConsole.Text;
+            // Only the text added since the last write is appended to the log file; the box
+            // keeps showing it.
+            try
+            {
+                if (consoleText.Length > consoleSavedLength)
+                {
+                    StreamWriter logWriter = new StreamWriter(consoleSavePath, true, Encoding.ASCII);
+                    logWriter.Write(consoleText.Substring(consoleSavedLength));
+                    logWriter.Close();
+                }
+                consoleSavedLength = consoleText.Length;
+            }
+            catch (IOException Err)
+            {
+                MessageBox.Show(Err.Message);
+            }
 
             timer1.Enabled = true;
             timer1.Start();
@@ -167,8 +193,9 @@ namespace GarvoLor
 
         private void extConsole_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the instance, its text and globalRef stay alive for
-            // reuse.
+            // A user's close only hides the form, so the instance, its text and globalRef stay
+            // alive for reuse.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }
@@ -270,6 +297,7 @@ namespace GarvoLor
         private void btnClearConsole_Click(object sender, EventArgs e)
         {
             rtfConsole.Clear();
+            consoleSavedLength = 0;
             // Must follow Clear, because Clear raises TextChanged, which enables the button again.
             btnClearConsole.Enabled = false;
         }

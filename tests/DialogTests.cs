@@ -194,6 +194,60 @@ namespace GarvoLor.Tests
             });
         }
 
+        /// <summary>Checks Log Console and cancels its save dialog, so the log file is the one set before, if any.</summary>
+        static void LogConsole(extConsole c, string file)
+        {
+            c.consoleSavePath = file;
+            var cancel = System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 200 && !(bool)App.Main.Invoke(new Func<bool>(() =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                    if (dialog != null)
+                        dialog.DialogResult = DialogResult.Cancel;
+                    return dialog != null;
+                })); i++)
+                    Thread.Sleep(50);
+            });
+            App.Ui(() => ((CheckBox)App.Field(c, "cbxSaveConsole")).Checked = true);
+            cancel.Wait();
+        }
+
+        [Fact]
+        public void TroubleshootConsoleLogsEachEntryOnceAfterTheHeader()
+        {
+            extConsole c = App.Main.console;
+            var box = (CheckBox)App.Field(c, "cbxSaveConsole");
+            LogConsole(c, null);
+            Assert.False(App.Ui(() => box.Checked));
+
+            string file = Path.Combine(App.Home, "ConsoleLog.txt");
+            File.WriteAllText(file, "Log Start Time: now\n");
+            LogConsole(c, file);
+            App.Ui(() =>
+            {
+                App.Call(c, "btnClearConsole_Click", c, EventArgs.Empty);
+                c.Info("@P021", ":Command Sends:");
+                App.Call(c, "timer1_Tick", c, EventArgs.Empty);
+                c.Info("@S000", ":Command Sends:");
+                App.Call(c, "timer1_Tick", c, EventArgs.Empty);
+                Assert.Equal(2, c.rtfConsole.Lines.Count(l => l.Length > 0));
+            });
+            string log = File.ReadAllText(file);
+            Assert.Single(log.Split('\n'), l => l.EndsWith(",@P021"));
+            Assert.EndsWith(",@S000\n", log);
+            App.Ui(() =>
+            {
+                c.rtfConsole.AppendText(new string('x', 100000));
+                c.Info("@P000", ":Command Sends:");
+                box.Checked = false;
+            });
+            log = File.ReadAllText(file);
+            Assert.StartsWith("Log Start Time: now\n", log);
+            Assert.Contains(",@S000\n" + new string('x', 100000), log);
+            Assert.EndsWith(",info,:Command Sends:,@P000\n", log);
+        }
+
         /// <summary>The mail stand-in at mail.example:587 (a hosts line points it here) delivers into a Maildir.</summary>
         [Fact]
         public void TroubleshootConsoleEmailsItsTextAndNeedsASender()

@@ -70,6 +70,16 @@ namespace GarvoLor.Tests
         {
             Form1 main = App.Main;
             MiniTerminal t = MiniTerminal.globalRef;
+            App.Ui(() =>
+            {
+                TerminalForm term = TerminalForm.globalRef;
+                if (!term.Visible)
+                    main.OpenTerminalWindow();
+                term.Close();
+                Assert.False(term.Visible || term.IsDisposed);
+                main.OpenTerminalWindow();
+                Assert.True(term.Visible);
+            });
             Process md33 = Connect();
             string printed;
             try
