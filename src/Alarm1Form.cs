@@ -541,7 +541,7 @@ namespace GarvoLor
         /// 
         private void cbxDataItems_SelectedIndexChanged(object sender, EventArgs e)
         {
-             
+            btnApply.Enabled = true;
         }
 
         private void cbxDataItems_SelectionChangeCommitted(object sender, EventArgs e)
@@ -625,12 +625,16 @@ namespace GarvoLor
 
         /// <summary>
         /// Cancelling the close keeps the single instance alive, so globalRef and the field values
-        /// survive for the next showing. The title-bar close button only hides the form.
+        /// survive for the next showing. The title-bar close button only hides the form;
+        /// application exit and shutdown go ahead.
         /// </summary>
         private void Alarm1Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
         /// <summary>
         /// contains settings for the currently selected alarm.

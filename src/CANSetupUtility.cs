@@ -239,10 +239,13 @@ namespace GarvoLor
 
 		private void CANSetupUtility_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Closing only hides the form, so this instance, globalRef and the entered values stay
-			// alive for the next Show.
-			this.Hide();
-			e.Cancel = true;	// Prevent form from being destroyed
+			// Closing by the user only hides the form, so this instance, globalRef and the entered
+			// values stay alive for the next Show; application exit and shutdown go ahead.
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				this.Hide();
+				e.Cancel = true;	// Prevent form from being destroyed
+			}
 		}
 
 		private void clearAllToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -118,14 +118,18 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Cancelling the close keeps the form and its pane state alive, so the same instance can
-        /// be shown again. Form1 is told through OpenPanesWindow.
+        /// Cancelling a close by the user keeps the form and its pane state alive, so the same
+        /// instance can be shown again. Form1 is told through OpenPanesWindow. Application exit and
+        /// shutdown go ahead.
         /// </summary>
         private void DataPanes_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Hide();
-            e.Cancel = true;
-            Form1.globalRef.OpenPanesWindow();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                Hide();
+                e.Cancel = true;
+                Form1.globalRef.OpenPanesWindow();
+            }
         }
 
         private void hideToolStripMenuItem_Click(object sender, EventArgs e)
@@ -136,8 +140,9 @@ namespace GarvoLor
 
         public void PaneConfigSet(Object sender, PaneControlUpdateEventArgs p)
         {           
-            // Writes go to the slot PaneSelect names when the event fires. PaneSelect must still
-            // name the pane whose setup raised it and be within 0 to 7.
+            // Writes go to the slot of the setup that raised the event; PaneSelect may have
+            // changed since that setup opened.
+            PaneSelect = ((PaneSetup)sender).PaneSelect;
             GlobalClass.pCset[PaneSelect].indexDevID = p.DeviceID;
 
             // A device ID of 0 only hides the pane; the slot's other settings keep their earlier
@@ -194,9 +199,7 @@ namespace GarvoLor
             //Ensure String is ASCII
             for (int i = 0; i < paneText.Length; i++)
             {
-                System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-                byte[] c = encoding.GetBytes(paneText);
-                foreach (byte b in c)
+                foreach (char b in paneText)
                 {
                     if (b < 32 || b > 127)
                     {
@@ -228,9 +231,7 @@ namespace GarvoLor
             //Ensure String is ASCII
             for (int i = 0; i < paneText.Length; i++)
             {
-                System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-                byte[] c = encoding.GetBytes(paneText);
-                foreach (byte b in c)
+                foreach (char b in paneText)
                 {
                     if (b < 32 || b > 127)
                     {
@@ -358,6 +359,8 @@ namespace GarvoLor
                         if (paneCtl[i].Cursor == Cursors.Cross)
                         {
                             PaneSelect = (byte)i;
+                            // The new setup is made first, so a setup still open keeps its own data.
+                            PaneSetupOpen((byte)i);
 
                             //Data
                             pane.PaneSelect = PaneSelect;
@@ -367,7 +370,6 @@ namespace GarvoLor
                             pane.NumberofFields = GlobalClass.pCset[i].numberofFields;
                             pane.PaneTitle = GlobalClass.pCset[i].paneLabelName;
                             pane.ToDisplay = GlobalClass.pCset[i].ToDisplay;
-                            PaneSetupOpen((byte)i);
                             break;
                         }
                     }

@@ -167,6 +167,7 @@ namespace GarvoLor
 
 			StreamReader ccReader = new StreamReader(Rensania_Config.countryCodeDefs);
 			String s = ccReader.ReadToEnd();
+			ccReader.Close();
 
             using (StringReader reader = new StringReader(s))
             {
@@ -521,8 +522,8 @@ namespace GarvoLor
 				if (alarmCtl[i].BorderStyle == BorderStyle.Fixed3D)
 				{
 					AlarmSelect = i;
-					alarm.AlarmSelect = AlarmSelect;
 					AlarmFormOpen((byte)i);
+					alarm.AlarmSelect = AlarmSelect;
 					break;
 				}
 		}
@@ -530,8 +531,9 @@ namespace GarvoLor
 		//Returns info from Alarm1Form
 		public void AlarmConfigSet(object sender, AlarmControlUpdateEventArgs al)
 		{
-			// Writes to whatever slot AlarmSelect holds when the event fires, so AlarmSelect must
-			// still hold the alarm the form was opened for.
+			// Writes to the slot of the form that raised the event; another alarm's form may have
+			// been opened since.
+			AlarmSelect = ((Alarm1Form)sender).AlarmSelect;
 			GlobalClass.alarmSet[AlarmSelect].OnOff = al.AlarmON;
 			alarmON[AlarmSelect] = al.AlarmON;
 
@@ -607,71 +609,71 @@ namespace GarvoLor
 		private void alarm1ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 0;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm2ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 1;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm3ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 2;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm4ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 3;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm5ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 4;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm6ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 5;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm7ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 6;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm8ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 7;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm9ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 8;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarm10ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AlarmSelect = 9;
-			alarm.AlarmSelect = AlarmSelect;
 			AlarmFormOpen((byte)AlarmSelect);
+			alarm.AlarmSelect = AlarmSelect;
 		}
 
 		private void alarmControl1_MouseHover(object sender, EventArgs e)
@@ -1982,7 +1984,7 @@ namespace GarvoLor
 
 		private void helpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// get the folder of the app
+			// the help folder under the current directory
 			String docPath = Directory.GetCurrentDirectory() + "\\" + "help files";
 			// The help folder is resolved against the process's current directory, which need not
 			// be the executable's folder.

@@ -440,10 +440,11 @@ namespace GarvoLor
                     if (panenumber <= 3)
                     {
                         // Setting SelectedIndex raises cbxSentence_SelectedIndexChanged, which
-                        // refills cbxFields. The Clear and Text lines after it run afterwards and
-                        // override that.
+                        // refills cbxFields. The lines after it run afterwards and override that
+                        // with the engine-hours item, which the Text line selects.
                         cbxSentence.SelectedIndex = 0;
                         cbxFields.Items.Clear();
+                        cbxFields.Items.AddRange(EHRFieldport);
                         cbxFields.Text = "Engine Hours (Port)";
                         cbxFields.Enabled = false;
                     }
@@ -451,6 +452,7 @@ namespace GarvoLor
                     {
                         cbxSentence.SelectedIndex = 1;
                         cbxFields.Items.Clear();
+                        cbxFields.Items.AddRange(EHRFieldstbd);
                         cbxFields.Text = "Engine Hours (Stbd)";
                         cbxFields.Enabled = false;
                     }
@@ -498,13 +500,16 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// The close is cancelled and the form is disposed instead. Either way this instance is not
-        /// reused after the title-bar close.
+        /// A close by the user is cancelled and the form is disposed instead. Either way this
+        /// instance is not reused after the title-bar close. Application exit and shutdown go ahead.
         /// </summary>
         private void PaneSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
-            this.Dispose();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Dispose();
+            }
         }
 
         #region Event Definitions
@@ -687,11 +692,13 @@ namespace GarvoLor
 
                     label4.Visible = false;
                     // If the index was not already -1, this raises
-                    // cbxSentence_SelectedIndexChanged, which loads the N2K item list into
-                    // cbxFields.
+                    // cbxSentence_SelectedIndexChanged; either way the N2K item list is loaded
+                    // into cbxFields here.
                     cbxSentence.SelectedIndex = -1;
                     cbxSentence.Enabled = false;
                     cbxSentence.Visible = false;
+                    cbxFields.Items.Clear();
+                    cbxFields.Items.AddRange(N2KFields);
                     cbxFields.Enabled = true;
 
                     N2KDataItem = true;

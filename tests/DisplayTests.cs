@@ -31,6 +31,20 @@ namespace GarvoLor.Tests
                 f.GetType().GetMethod("cmAlarms_Opening", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { a, new CancelEventArgs() });
                 Assert.True(f.alarm.Visible);
                 Assert.Equal(2, f.AlarmSelect);
+                // Applied after another alarm's setup opened, it still sets its own alarm.
+                Alarm1Form first = f.alarm;
+                string title3 = f.alarmCtl[3].lblTitle1.Text;
+                App.Call(f, "alarm4ToolStripMenuItem_Click", f, EventArgs.Empty);
+                App.Call(first, "btnApply_Click", first, EventArgs.Empty);
+                Assert.Equal(title3, f.alarmCtl[3].lblTitle1.Text);
+                first.Hide();
+                f.alarm.Hide();
+                // An N2K alarm whose only change is its data item: OK applies it.
+                GlobalClass.alarmSet[8].N2KData = true;
+                f.AlarmFormOpen(8);
+                ((ComboBox)App.Field(f.alarm, "cbxDataItems")).SelectedIndex = 3;
+                App.Call(f.alarm, "btnOK_Click", f.alarm, EventArgs.Empty);
+                Assert.Equal("N2K_LOL", GlobalClass.alarmSet[8].DisplayKey);
                 f.alarm.Hide();
                 Cursor.Position = new Point(0, 0);
                 Raise(a, "OnMouseLeave");

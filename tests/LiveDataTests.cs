@@ -167,10 +167,18 @@ namespace GarvoLor.Tests
             {
                 DataPanes.globalRef.PaneSetupOpen(2);
                 PaneSetup setup = DataPanes.globalRef.pane;
+                // N2K chosen while no sentence is selected lists its items.
+                setup.cbxDevID.SelectedItem = "(none)";
+                setup.cbxDevID.SelectedItem = "<-- N2K";
+                Assert.Equal(4, setup.cbxFields.Items.Count);
                 setup.cbxDevID.SelectedItem = "WI";
                 setup.cbxSentence.SelectedItem = "MWD";
                 setup.cbxFields.SelectedItem = "Wind Speed (knots)";
                 setup.tbxPaneLabel.Text = "Wind kn";
+                // Pane 3's setup opened by a right-click before this one is applied.
+                DataPanes.globalRef.paneCtl[3].Cursor = System.Windows.Forms.Cursors.Cross;
+                App.Call(DataPanes.globalRef, "cmPanes_Opening_1", null, new System.ComponentModel.CancelEventArgs());
+                DataPanes.globalRef.paneCtl[3].Cursor = System.Windows.Forms.Cursors.Default;
                 App.Call(setup, "btnApply_Click", setup, EventArgs.Empty);
                 Assert.Equal("Wind kn", DataPanes.globalRef.paneCtl[2].lblTitle.Text);
                 return setup;
