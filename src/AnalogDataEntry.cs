@@ -375,6 +375,7 @@ namespace GarvoLor
                             fullScale = 20f;
                             Filled.fullScale = true;
                         }
+                        cbxField.Items.Clear();
                         cbxField.Items.AddRange(A1FieldSelect);
                     break;
                 case "A2":
@@ -393,6 +394,7 @@ namespace GarvoLor
                             fullScale = 20f;
                             Filled.fullScale = true;
                         }
+                        cbxField.Items.Clear();
                         cbxField.Items.AddRange(A2FieldSelect);
                     break;
                 case "A3":
@@ -411,6 +413,7 @@ namespace GarvoLor
                             fullScale = 20f;
                             Filled.fullScale = true;
                         }
+                        cbxField.Items.Clear();
                         cbxField.Items.AddRange(A3FieldSelect);
                     break;
                 case "A4":
@@ -430,6 +433,7 @@ namespace GarvoLor
                             fullScale = 20f;
                             Filled.fullScale = true;
                         }
+                        cbxField.Items.Clear();
                         cbxField.Items.AddRange(A4FieldSelect);
                     break;
                 case "A5":
@@ -439,7 +443,8 @@ namespace GarvoLor
                     rbnFS20.Visible = false;
                     lblFS40.Visible = true;
                     fullScale = 40;
-                    // The AnalogName setter has no A5 case, so A5's field list is added only here.
+                    // The AnalogName setter has no A5 case, so A5's field list is filled only here.
+                    cbxField.Items.Clear();
                     cbxField.Items.AddRange(A5FieldSelect);
                     break;
                 default:
@@ -455,12 +460,17 @@ namespace GarvoLor
                 tbxVolt2.Enabled = true;
                 tbxValue2.Enabled = true;
                 // Selecting the field raises cbxField_SelectedIndexChanged, which rebuilds the
-                // units list. The units index is applied after that so the list already exists.
-                // fieldIndex must be a valid item index or this throws
-                // ArgumentOutOfRangeException.
+                // units list and may select a default unit through cbxUnits_SelectedIndexChanged,
+                // so the saved units index is kept aside first. It is applied after that so the
+                // list already exists, with the units handler detached so that a restored
+                // "% w/ Capacity" does not open the fuel capacity setting. fieldIndex must be a
+                // valid item index or this throws ArgumentOutOfRangeException.
+                int units = unitsIndex;
                 cbxField.SelectedIndex = fieldIndex;
                 Filled.field = true;
-                cbxUnits.SelectedIndex = unitsIndex;
+                cbxUnits.SelectedIndexChanged -= cbxUnits_SelectedIndexChanged;
+                cbxUnits.SelectedIndex = unitsIndex = units;
+                cbxUnits.SelectedIndexChanged += cbxUnits_SelectedIndexChanged;
                 Filled.units = true;
                 tbxVolt1.Text = gaugeVolt1.ToString();
                 Filled.gaugeV1 = true;
@@ -890,8 +900,8 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Lets through digits, ',', '.' and a leading '-'. Enter moves focus to Display Value 1,
-        /// then is swallowed by the range test below because its code is below ','.
+        /// Lets through digits, one ',' or '.', and a leading '-'. Enter moves focus to Display
+        /// Value 1, then is swallowed by the range test below because its code is below ','.
         /// </summary>
         private void tbxVolt1_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -904,10 +914,9 @@ namespace GarvoLor
             if (e.KeyChar == (char)Keys.Back) return;
             if (e.KeyChar == (char)Keys.Enter) tbxValue1.Focus();
 
-            // A further '.' or ',' is refused only when the text already has that mark at position
-            // 2 or later.
-            if (e.KeyChar == '.' & tbxVolt1.Text.Length != 0 & tbxVolt1.Text.IndexOf('.') > 1) a = true;
-            if (e.KeyChar == ',' & tbxVolt1.Text.Length != 0 & tbxVolt1.Text.IndexOf(',') > 1) c = true;
+            // A further '.' or ',' is refused when the text already has either mark.
+            if (e.KeyChar == '.' & tbxVolt1.Text.Length != 0 & tbxVolt1.Text.IndexOfAny(".,".ToCharArray()) >= 0) a = true;
+            if (e.KeyChar == ',' & tbxVolt1.Text.Length != 0 & tbxVolt1.Text.IndexOfAny(".,".ToCharArray()) >= 0) c = true;
             // The ','..'9' range still contains '-', '.' and '/', which the next lines handle.
             if (e.KeyChar < ',' | e.KeyChar > '9' | a | c) b = true;
             // '-' is accepted only when the box is empty, so it can only be the first character.
@@ -956,8 +965,16 @@ namespace GarvoLor
 
             }
             // Parsing uses the panel's NumberFormatInfo so the decimal mark follows the country
-            // setting. If nfi is null, float.Parse uses the current culture.
-            tValue = float.Parse(EntValue, nfi);
+            // setting. If nfi is null, the current culture is used. Text that does not parse, such
+            // as a lone '-', is rejected like a value out of range.
+            if (!float.TryParse(EntValue, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tValue))
+            {
+                MessageBox.Show(string.Format("Gauge Volt 1 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tbxVolt1.Clear();
+                tbxVolt1.Focus();
+                Filled.gaugeV1 = false;
+                return;
+            }
             // The upper limit is the full scale in force; for A5, SetupAnalogColumn fixes it at
             // 40.
             if (tValue <= fullScale)
@@ -1027,7 +1044,7 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Same filter as tbxVolt1_KeyPress; Enter moves on to Display Value 2.
+        /// Same filter as tbxVolt1_KeyPress; Enter moves on to Gauge Volt 2.
         /// </summary>
         private void tbxValue1_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -1035,9 +1052,9 @@ namespace GarvoLor
             bool b = false;
             bool c = false;
             if (e.KeyChar == (char)Keys.Back) return;
-            if (e.KeyChar == (char)Keys.Enter) tbxValue2.Focus();
-            if (e.KeyChar == '.' & tbxValue1.Text.Length != 0 & tbxValue1.Text.IndexOf('.') > 1) a = true;
-            if (e.KeyChar == ',' & tbxValue1.Text.Length != 0 & tbxValue1.Text.IndexOf(',') > 1) c = true;
+            if (e.KeyChar == (char)Keys.Enter) tbxVolt2.Focus();
+            if (e.KeyChar == '.' & tbxValue1.Text.Length != 0 & tbxValue1.Text.IndexOfAny(".,".ToCharArray()) >= 0) a = true;
+            if (e.KeyChar == ',' & tbxValue1.Text.Length != 0 & tbxValue1.Text.IndexOfAny(".,".ToCharArray()) >= 0) c = true;
             if (e.KeyChar < ',' | e.KeyChar > '9' | a | c) b = true;
             if (tbxValue1.Text.Length > 0 & e.KeyChar == '-') b = true;
             if (e.KeyChar == '/') b = true;
@@ -1080,7 +1097,18 @@ namespace GarvoLor
                 }
 
             }
-            gaugeDisplay1 = float.Parse(EntValue, nfi);
+            // Text that does not parse, such as a lone '-', is cleared and leaves gaugeDisplay1
+            // as it was.
+            float tValue;
+            if (!float.TryParse(EntValue, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tValue))
+            {
+                MessageBox.Show(string.Format("Display Value 1 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tbxValue1.Clear();
+                tbxValue1.Focus();
+                Filled.displayV1 = false;
+                return;
+            }
+            gaugeDisplay1 = tValue;
             if (gaugeDisplay1 < -9999)
             {
                 MessageBox.Show(string.Format("Display Value 1 cannot be less than -9999. "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1121,8 +1149,8 @@ namespace GarvoLor
             if (e.KeyChar == (char)Keys.Back) return;
             if (e.KeyChar == (char)Keys.Enter) tbxValue2.Focus();
 
-            if (e.KeyChar == '.' & tbxVolt2.Text.Length != 0 & tbxVolt2.Text.IndexOf('.') > 1) a = true;
-            if (e.KeyChar == ',' & tbxVolt2.Text.Length != 0 & tbxVolt2.Text.IndexOf(',') > 1) c = true;
+            if (e.KeyChar == '.' & tbxVolt2.Text.Length != 0 & tbxVolt2.Text.IndexOfAny(".,".ToCharArray()) >= 0) a = true;
+            if (e.KeyChar == ',' & tbxVolt2.Text.Length != 0 & tbxVolt2.Text.IndexOfAny(".,".ToCharArray()) >= 0) c = true;
             if (e.KeyChar < ',' | e.KeyChar > '9' | a | c) b = true;
             if (tbxVolt2.Text.Length > 0 & e.KeyChar == '-') b = true;
             if (e.KeyChar == '/') b = true;
@@ -1164,7 +1192,14 @@ namespace GarvoLor
                 }
 
             }
-            tValue = float.Parse(EntValue, nfi);
+            if (!float.TryParse(EntValue, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tValue))
+            {
+                MessageBox.Show(string.Format("Gauge Volt 2 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tbxVolt2.Clear();
+                tbxVolt2.Focus();
+                Filled.gaugeV2 = false;
+                return;
+            }
             if (tValue <= fullScale)
             {
                 if (Filled.gaugeV1)
@@ -1241,8 +1276,8 @@ namespace GarvoLor
             bool c = false;
             if (e.KeyChar == (char)Keys.Back) return;
             if (e.KeyChar == (char)Keys.Enter) btnCalc.Focus();
-            if (e.KeyChar == '.' & tbxValue2.Text.Length != 0 & tbxValue2.Text.IndexOf('.') > 1) a = true;
-            if (e.KeyChar == ',' & tbxValue2.Text.Length != 0 & tbxValue2.Text.IndexOf(',') > 1) c = true;
+            if (e.KeyChar == '.' & tbxValue2.Text.Length != 0 & tbxValue2.Text.IndexOfAny(".,".ToCharArray()) >= 0) a = true;
+            if (e.KeyChar == ',' & tbxValue2.Text.Length != 0 & tbxValue2.Text.IndexOfAny(".,".ToCharArray()) >= 0) c = true;
             if (e.KeyChar < ',' | e.KeyChar > '9' | a | c) b = true;
             if (tbxValue2.Text.Length > 0 & e.KeyChar == '-') b = true;
             if (e.KeyChar == '/') b = true;
@@ -1283,7 +1318,16 @@ namespace GarvoLor
                         break;
                 }
             }
-            gaugeDisplay2 = float.Parse(EntValue, nfi);
+            float tValue;
+            if (!float.TryParse(EntValue, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tValue))
+            {
+                MessageBox.Show(string.Format("Display Value 2 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tbxValue2.Clear();
+                tbxValue2.Focus();
+                Filled.displayV2 = false;
+                return;
+            }
+            gaugeDisplay2 = tValue;
             if (gaugeDisplay2 < -9999)
             {
                 MessageBox.Show(string.Format("Display Value 2 cannot be less than -9999. "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1351,9 +1395,9 @@ namespace GarvoLor
         public string InvertText(string sst)
         {
             string iv0 = sst;
-            // Convert.ToSingle reads the text with the current culture rather than nfi. It throws
-            // FormatException on text it cannot read.
-            double sign = Convert.ToSingle(iv0);
+            // Convert.ToSingle reads the text with nfi, as the check methods do, and the result is
+            // written with it. It throws FormatException on text it cannot read.
+            double sign = Convert.ToSingle(iv0, nfi);
             if (sign > 0)
             {
                 string iv1 = "-" + iv0;
@@ -1361,7 +1405,7 @@ namespace GarvoLor
             }
             if (sign < 0)
             {
-                string iv1 = ((float)Math.Abs(sign)).ToString();
+                string iv1 = ((float)Math.Abs(sign)).ToString(nfi);
                 return (iv1);
             }
             return ("0");

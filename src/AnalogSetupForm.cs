@@ -9,7 +9,7 @@ namespace GarvoLor
 	/// <summary>
 	/// Settings dialog for one dial or meter. The caller sets the properties, then calls
 	/// SetupFormSet. Apply raises GaugeUpdated with the edited values, and OK also saves the
-	/// configuration. Closing only hides the form.
+	/// configuration. A user closing it only hides the form.
 	/// </summary>
 	public class AnalogSetupForm : System.Windows.Forms.Form
 	{
@@ -1051,12 +1051,14 @@ namespace GarvoLor
         private void InitializeForm()
         {
             // Called through SetupFormSet after the caller has set the public properties; it
-            // pushes them into the controls. this.Text is appended to rather than replaced.
+            // pushes them into the controls. this.Text starts again from the designer's title, and
+            // the switch below appends the side to it.
+            this.Text = "Analog Control Properties";
             if (analogControl == "Dial")
             {
                 // dialNumber 0 to 2 are port and 3 to 5 are starboard, and they reuse the A1 to A3
-                // item lists. Any other number leaves the title suffix, label and item list as
-                // they were.
+                // item lists. Any other number adds no title suffix and leaves the label and item
+                // list as they were.
                 switch (dialNumber)
                 {
                     case 0:
@@ -1142,6 +1144,7 @@ namespace GarvoLor
 
                         cbxN2KData.Items.Clear();
                         cbxN2KData.Items.AddRange(A4FieldSelect);
+                        cbxN2KData.SelectedIndex = 0;
                         cbxAnalogOn.Text = "Gauge On";
                         cbxAnalogOn.Checked = analogON;
                         break;
@@ -1218,10 +1221,11 @@ namespace GarvoLor
                 gbxN2KSource.Enabled = true;
                 // If this changes the index, cbxN2KData_SelectedIndexChanged runs again. It
                 // rebuilds the unit list with a default choice and rewrites tbxTitle. The saved
-                // unit index is applied on the next line so that the handler's default does not
-                // win.
+                // unit index and title are applied on the next lines so that the handler's
+                // defaults do not win.
                 cbxN2KData.SelectedIndex = n2kDataIndex;
                 cbxConvFactor.SelectedIndex = n2kUnitsIndex;
+                tbxTitle.Text = titleLine;
             }
 
             // Calibration text is assigned last. A null string shows as an empty box, and an empty
@@ -1251,10 +1255,13 @@ namespace GarvoLor
         /* for this form we don't want to physkly close it we want to hide it */
         private void AnalogSetupForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Cancelling the close keeps this instance and its fields alive, so globalRef and the
-            // next SetupFormSet call can reuse it. This applies to every CloseReason.
-            this.Hide();
-            e.Cancel = true;
+            // Cancelling a user's close keeps this instance and its fields alive, so globalRef and
+            // the next SetupFormSet call can reuse it. Application exit and shutdown close it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
@@ -1552,9 +1559,10 @@ namespace GarvoLor
 
         /// <summary>
         /// Runs for every index change, including the ones InitializeForm makes, so opening the
-        /// dialog rebuilds the unit list, replaces tbxTitle with a default title, and sends
-        /// commands to the hardware. Index 0 means a different item per input, so it is decided by
-        /// lblAnalogSource. Indexes 1 to 6 mean the same engine item on every input.
+        /// dialog rebuilds the unit list, writes a default title into tbxTitle (InitializeForm
+        /// then restores the saved one), and sends commands to the hardware. Index 0 means a
+        /// different item per input, so it is decided by lblAnalogSource. Indexes 1 to 6 mean the
+        /// same engine item on every input.
         /// </summary>
         private void cbxN2KData_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -1931,13 +1939,16 @@ namespace GarvoLor
 
         /// <summary>
         /// Both branches save the same configuration. The only difference is that pending edits,
-        /// shown by an enabled Apply button, go through btnApply_Click first.
+        /// shown by an enabled Apply button, go through btnApply_Click first; when its checks
+        /// refuse them, Apply stays enabled and the dialog stays open without saving.
         /// </summary>
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             if (btnApply.Enabled)
             {
                 this.btnApply_Click(this, new System.EventArgs());
+                if (btnApply.Enabled)
+                    return;
                 // save the config file parameters    for all gauges & dials
                 if (analogControl == "Dial")
                 {

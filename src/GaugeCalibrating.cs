@@ -7,9 +7,9 @@ using System.Globalization;
 namespace GarvoLor
 {
     /// <summary>
-    /// Dialog for entering two voltage-to-display calibration points for one analog sensor. Closing
-    /// only hides it, so one instance is reused and its fields keep the last accepted values
-    /// between showings.
+    /// Dialog for entering two voltage-to-display calibration points for one analog sensor. A user
+    /// closing it only hides it, so one instance is reused and its fields keep the last accepted
+    /// values between showings.
     /// </summary>
     public class GaugeCalibrating : System.Windows.Forms.Form
     {
@@ -383,12 +383,13 @@ namespace GarvoLor
 		{
 			string lblText;
 			
-			// A name outside "A1" to "A5" leaves the title and fullScale unchanged. fullScale then
-			// keeps its earlier value, which is 0 on a new instance.
+			// The title starts again from its template, so a reused dialog shows only the new
+			// name and side. A name outside "A1" to "A5" leaves the template and fullScale
+			// unchanged. fullScale then keeps its earlier value, which is 0 on a new instance.
+			this.Text = "Calibrate A# Data";
 			switch (analogName) {
 				case "A1":
-					// The title is expected to hold "#" as in "Calibrate A# Data". Replace has no
-					// effect once the "#" has already been swapped out.
+					// The "#" in "Calibrate A# Data" is replaced by the input's number.
 					lblText = this.Text;
                     lblText = lblText.Replace("#", "1");
 					// Port is shown only when analogNo equals the sensor's zero-based position.
@@ -484,13 +485,15 @@ namespace GarvoLor
 			set { _calibrate = value; }
 		}
 		/// <summary>
-		/// Cancelling the close keeps the form alive. globalRef and the field values stay valid,
-		/// and the dialog can be shown again later.
+		/// Cancelling a user's close keeps the form alive. globalRef and the field values stay
+		/// valid, and the dialog can be shown again later. Application exit and shutdown close it.
 		/// </summary>
 		private void GaugeCalibrating_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-            Hide();
-            e.Cancel = true;														//this will cancel the close
+            if (e.CloseReason == CloseReason.UserClosing) {
+                Hide();
+                e.Cancel = true;													//this will cancel the close
+            }
 		}
 
 		/// <summary>
@@ -501,14 +504,14 @@ namespace GarvoLor
 		public string InvertText(string sst)
 		{
 			string sStart = sst;
-			// Convert.ToSingle(string) parses with the current culture, not with nfi. The text
-			// must match the machine's decimal mark.
-			double fTemp = Convert.ToSingle(sStart);
+			// Convert.ToSingle parses with nfi, as the checks do, and the result is written with
+			// it.
+			double fTemp = Convert.ToSingle(sStart, nfi);
 			if (fTemp > 0) {
 				string sEnd = "-" + sStart;
                 return sEnd;
 			} else if (fTemp < 0) {
-                return Math.Abs((float)fTemp).ToString();
+                return Math.Abs((float)fTemp).ToString(nfi);
 			} else {
 				return ("0");
 			}
@@ -575,18 +578,19 @@ namespace GarvoLor
         #region GaugeCalibrating Events
 
         /// <summary>
-        /// Saves first, then copies the box texts into the setup form. AnalogSetupForm.globalRef
-        /// must exist before this button is used.
+        /// Saves first, then copies the saved values into the setup form, so a box its check
+        /// emptied shows the value that was kept. AnalogSetupForm.globalRef must exist before
+        /// this button is used.
         /// </summary>
         private void btnSet_Click(object sender, EventArgs e)
         {
                         
             SaveAnalogSettings();
             //update the Current Settings in AnalogSetupForm
-            AnalogSetupForm.globalRef.tbxVolt1.Text = tbxVolt1.Text;
-            AnalogSetupForm.globalRef.tbxDisplay1.Text = tbxValue1.Text;
-            AnalogSetupForm.globalRef.tbxVolt2.Text = tbxVolt2.Text;
-            AnalogSetupForm.globalRef.tbxDisplay2.Text = tbxValue2.Text;
+            AnalogSetupForm.globalRef.tbxVolt1.Text = gaugeVolt1.ToString();
+            AnalogSetupForm.globalRef.tbxDisplay1.Text = gaugeDisplay1.ToString();
+            AnalogSetupForm.globalRef.tbxVolt2.Text = gaugeVolt2.ToString();
+            AnalogSetupForm.globalRef.tbxDisplay2.Text = gaugeDisplay2.ToString();
 
             Hide();
         }
@@ -597,8 +601,8 @@ namespace GarvoLor
         }
 
         /// <summary>
-        /// Filters keystrokes so only digits, "," ".", "-" and backspace reach the box. The same
-        /// filter is repeated for the other three boxes.
+        /// Filters keystrokes so only digits, "," ".", "-" and backspace reach the box, with one
+        /// decimal mark at most. The same filter is repeated for the other three boxes.
         /// </summary>
         private void tbxVolt1_KeyPress(System.Object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
         {
@@ -617,11 +621,11 @@ namespace GarvoLor
             }
             //make sure numeric key is valid
             if (eventArgs.KeyChar == '.' & tbxVolt1.Text.Length != 0) {
-                if ((tbxVolt1.Text.IndexOf('.') > 1))
+                if (tbxVolt1.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bSkip = true;
             }
             if (eventArgs.KeyChar == ',' & tbxVolt1.Text.Length != 0) {
-                if ((tbxVolt1.Text.IndexOf(',') > 1))
+                if (tbxVolt1.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bRetTmp = true;
             }
             // The range ',' to '9' covers ',', '-', '.', '/' and the digits. Everything else is
@@ -674,11 +678,16 @@ namespace GarvoLor
                             break;
                     }
                 }
-                // Parses with nfi. Text that nfi does not accept throws FormatException.
-                float tempV1 = float.Parse(stbxV1, nfi);
-                // The accepted range is 0 to fullScale inclusive. For example, with fullScale 20,
-                // the value 20 passes and 20.5 is rejected.
-                if (tempV1 <= fullScale) {
+                // Parses with nfi. Text that nfi does not accept, such as a lone "-", is rejected
+                // like a value out of range. The accepted range is 0 to fullScale inclusive. For
+                // example, with fullScale 20, the value 20 passes and 20.5 is rejected.
+                float tempV1;
+                if (!float.TryParse(stbxV1, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tempV1)) {
+                    MessageBox.Show(string.Format("Gauge Volt 1 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    tbxVolt1.Clear();
+                    tbxVolt1.Focus();
+                    Filled.gaugeV1 = false;
+                } else if (tempV1 <= fullScale) {
                     // The two points must differ in volts. The comparison is exact float equality
                     // and applies only while Volt 2 holds an accepted value.
                     if (Filled.gaugeV2) {
@@ -734,15 +743,15 @@ namespace GarvoLor
             if (eventArgs.KeyChar == 8)
                 return; //     'allow backspace
             if (eventArgs.KeyChar == '\r') {
-                tbxValue2.Focus();
+                tbxVolt2.Focus();
             }
             //'make sure numeric key is valid
             if (eventArgs.KeyChar == '.' & tbxValue1.Text.Length != 0) {
-                if ((tbxValue1.Text.IndexOf('.') > 1))
+                if (tbxValue1.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bSkip = true;
             }
             if (eventArgs.KeyChar == ',' & tbxValue1.Text.Length != 0) {
-                if ((tbxValue1.Text.IndexOf(',') > 1))
+                if (tbxValue1.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bRetTmp = true;
             }
             if ((eventArgs.KeyChar < ',' | eventArgs.KeyChar > '9') | bSkip | bRetTmp)
@@ -800,9 +809,17 @@ namespace GarvoLor
                             break;
                     }
                 }
-                
-                gaugeDisplay1 = float.Parse(stbxV1, nfi);
-                
+                // Text that nfi does not accept, such as a lone "-", is cleared and leaves
+                // gaugeDisplay1 as it was.
+                float tempD1;
+                if (!float.TryParse(stbxV1, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tempD1)) {
+                    MessageBox.Show(string.Format("Display Value 1 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    tbxValue1.Clear();
+                    tbxValue1.Focus();
+                    Filled.displayV1 = false;
+                    return;
+                }
+                gaugeDisplay1 = tempD1;
                 // Limits are -9999 and 9999 inclusive. For example, typing 12000 leaves "9999" in
                 // the box.
                 if (gaugeDisplay1 < -9999) {
@@ -846,11 +863,11 @@ namespace GarvoLor
             }
             //  'make sure numeric key is valid
             if (eventArgs.KeyChar == '.' & tbxVolt2.Text.Length != 0) {
-                if ((tbxVolt2.Text.IndexOf('.') > 1))
+                if (tbxVolt2.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bSkip = true;
             }
             if (eventArgs.KeyChar == ',' & tbxVolt2.Text.Length != 0) {
-                if ((tbxVolt2.Text.IndexOf(',') > 1))
+                if (tbxVolt2.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bRetTmp = true;
             }
             if ((eventArgs.KeyChar < ',' | eventArgs.KeyChar > '9') | bSkip | bRetTmp)
@@ -896,8 +913,13 @@ namespace GarvoLor
                             break;
                     }
                 }
-                float tempV2 = float.Parse(stbxV2, nfi);
-                if (tempV2 <= fullScale) {
+                float tempV2;
+                if (!float.TryParse(stbxV2, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tempV2)) {
+                    MessageBox.Show(string.Format("Gauge Volt 2 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    tbxVolt2.Clear();
+                    tbxVolt2.Focus();
+                    Filled.gaugeV2 = false;
+                } else if (tempV2 <= fullScale) {
                     if (Filled.gaugeV1) {
                         if (gaugeVolt1 == tempV2) {
                             MessageBox.Show(string.Format("Gauge Volt 1 and Gauge Volt 2 cannot be equal! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -954,11 +976,11 @@ namespace GarvoLor
             }
             //'make sure numeric key is valid
             if (eventArgs.KeyChar == '.' & tbxValue2.Text.Length != 0) {
-                if ((tbxValue2.Text.IndexOf('.') > 1))
+                if (tbxValue2.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bSkip = true;
             }
             if (eventArgs.KeyChar == ',' & tbxValue2.Text.Length != 0) {
-                if ((tbxValue2.Text.IndexOf(',') > 1))
+                if (tbxValue2.Text.IndexOfAny(".,".ToCharArray()) >= 0)
                     bRetTmp = true;
             }
             if ((eventArgs.KeyChar < ',' | eventArgs.KeyChar > '9') | bSkip | bRetTmp)
@@ -1004,7 +1026,15 @@ namespace GarvoLor
                             break;
                     }
                 }
-                gaugeDisplay2 = float.Parse(stbxV2, nfi);
+                float tempD2;
+                if (!float.TryParse(stbxV2, NumberStyles.Float | NumberStyles.AllowThousands, nfi, out tempD2)) {
+                    MessageBox.Show(string.Format("Display Value 2 must be a number! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    tbxValue2.Clear();
+                    tbxValue2.Focus();
+                    Filled.displayV2 = false;
+                    return;
+                }
+                gaugeDisplay2 = tempD2;
                 if (gaugeDisplay2 < -9999) {
                     MessageBox.Show(string.Format("Display Value 2 cannot be less than -9999. "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     tbxValue2.Focus();

@@ -125,7 +125,7 @@ namespace GarvoLor.Tests
         [Fact]
         public void AnalogGaugeVoltsAreCheckedAgainstTheTickedFullScale()
         {
-            var boxes = App.Answer(DialogResult.OK, DialogResult.OK);
+            var boxes = App.Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK);
             App.Ui(() =>
             {
                 App.Call(App.Main, "analogSetupUtilityToolStripMenuItem_Click", App.Main, EventArgs.Empty);
@@ -133,15 +133,28 @@ namespace GarvoLor.Tests
                 var volt = (TextBox)App.Field(a1, "tbxVolt1");
                 Func<string, string> enter = v => { volt.Text = v; a1.CheckVolt1Value(); return volt.Text; };
                 Assert.True(a1.rbnFS20.Checked);
+                Assert.Equal(8, a1.cbxField.Items.Count);
                 Assert.Equal("3", enter("3"));
                 Assert.Equal("", enter("25"));
+                Assert.Equal("", enter("-"));
+                var dot = new KeyPressEventArgs('.');
+                volt.Text = "1.";
+                App.Call(a1, "tbxVolt1_KeyPress", volt, dot);
+                Assert.True(dot.Handled);
                 a1.rbFS05.Checked = true;
                 Assert.Equal("4", enter("4"));
                 Assert.Equal("", enter("6"));
                 Assert.Equal(5f, a1.FullScaleVolts);
+                // A saved "% w/ Capacity" comes back without opening the tank setting again.
+                AnalogDataEntry a4 = App.Main.n2kSetup.analogs[3];
+                a4.UnitsIndex = 1;
+                a4.SetupAnalogColumn(3);
+                Assert.Equal(1, ((ComboBox)App.Field(a4, "cbxUnits")).SelectedIndex);
+                Assert.True(App.Main.n2kSetup.Enabled);
                 App.Main.n2kSetup.Close();
             });
-            Assert.All(boxes.Result, text => Assert.StartsWith("Gauge Volt 1 cannot be greater than Full Scale Volts", text));
+            string greater = "Gauge Volt 1 cannot be greater than Full Scale Volts! ";
+            Assert.Equal(new[] { greater, "Gauge Volt 1 must be a number! ", greater }, boxes.Result);
         }
     }
 }

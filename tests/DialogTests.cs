@@ -103,26 +103,50 @@ namespace GarvoLor.Tests
         [Fact]
         public void DialAndMeterSetupApplyTitleAndRangeButRefuseMinNotBelowMax()
         {
-            var boxes = App.Answer(DialogResult.OK);
+            var boxes = App.Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK);
             App.Ui(() =>
             {
                 Form1 f = App.Main;
                 f.DialSetupOpen(4);
+                ((RadioButton)App.Field(f.gauges, "rbnN2K")).Checked = true;
+                ((ComboBox)App.Field(f.gauges, "cbxN2KData")).SelectedIndex = 2;
                 Apply(f.gauges, "Coolant", 10, 200);
                 Assert.Equal("Coolant", f.dialCtl[4].DialText1);
                 Assert.Equal(new[] { 10f, 200f }, new[] { f.dialCtl[4].MinValue, f.dialCtl[4].MaxValue });
+                f.gauges.Close();
+                f.DialSetupOpen(4);
+                Assert.Equal("Coolant", f.gauges.tbxTitle.Text);
+                ((RadioButton)App.Field(f.gauges, "rbn0183")).Checked = true;
+                App.Call(f.gauges, "btnApply_Click", f.gauges, EventArgs.Empty);
                 f.gauges.Close();
 
                 f.GaugeSetupOpen(2);
                 Apply(f.gauges, "Bilge", 50, 50);
                 Assert.NotEqual("Bilge", f.gaugeCtl[2].GaugeName);
+                App.Call(f.gauges, "btnOK_Click", f.gauges, EventArgs.Empty);
+                Assert.True(f.gauges.Visible);
+                // Calibration text that is no number is refused; Set hands back the values kept.
+                App.Call(f.gauges, "GaugeCalibrateOpen");
+                GaugeCalibrating cal = f.gauges.calSetup;
+                var volt = (TextBox)App.Field(cal, "tbxVolt1");
+                var dot = new KeyPressEventArgs('.');
+                volt.Text = "1.";
+                App.Call(cal, "tbxVolt1_KeyPress", volt, dot);
+                Assert.True(dot.Handled);
+                volt.Text = "-";
+                cal.CheckVolt1Value();
+                ((TextBox)App.Field(cal, "tbxValue1")).Text = "-";
+                cal.CheckValue1Value();
+                App.Call(cal, "btnSet_Click", cal, EventArgs.Empty);
+                Assert.Equal("0", f.gauges.tbxVolt1.Text);
                 Apply(f.gauges, "Bilge", -20, 150);
                 Assert.Equal("Bilge", f.gaugeCtl[2].GaugeName);
                 Assert.Equal(new[] { -20.0, 150.0 }, new[] { f.gaugeCtl[2].Minimum, f.gaugeCtl[2].Maximum });
                 Assert.True(f.gaugeCtl[2].GaugeON);
                 f.gauges.Close();
             });
-            Assert.Equal("Min must be less than Max ", boxes.Result[0]);
+            string minMax = "Min must be less than Max ";
+            Assert.Equal(new[] { minMax, minMax, "Gauge Volt 1 must be a number! ", "Display Value 1 must be a number! " }, boxes.Result);
         }
 
         [Fact]
