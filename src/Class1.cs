@@ -189,7 +189,7 @@ namespace GarvoLor
             {"BOD","6,BOD,Bearing - Origin to Destination, Bearing (degrees), T, Bearing (degrees), M, Destination Waypoint ID, Origin Waypoint ID"},
             {"BWC","12,BWC,Bearing & Distance to Waypoint - Great Circle, UTC of Observation, Waypoint Latitude, N/S, Waypoint Longitude, E/W, Bearing (degrees), T, Bearing (degrees), M, Distance, N, Waypoint ID"},
             {"BWR","12,BWR,Bearing & Distance to Waypoint - Rhumb Line, UTC of Observation, Waypoint Latitude, N/S, Waypoint Longitude, E/W, Bearing (degrees), T, Bearing (degrees), M, Distance, N, Waypoint ID"},
-            {"BWW","6,BWW,Bearing, Waypoint to Waypoint, Bearing (degrees), T, Bearing (degrees), M, TO Waypoint ID, FROM Waypoint ID"},
+            {"BWW","6,BWW,Bearing - Waypoint to Waypoint, Bearing (degrees), T, Bearing (degrees), M, TO Waypoint ID, FROM Waypoint ID"},
             {"DBT","6,DBT,Depth Below Transduser, Water Depth, f, Water Depth, M, Water Depth, F"},
             {"DPT","2,DPT,Depth, Depth (Meters), Offset from Transducer (Meters)"},
             {"FSI","4,FSI,Frequency Set Information, Transmitting Frequency, Receiving Frequency, Mode of Operation, Power Level"},

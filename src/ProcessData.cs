@@ -42,9 +42,11 @@ namespace GarvoLor
             string tempHex = HexChar;
             tempHex = tempHex.Trim();
 
-            // The input must contain the literal text "<CR><LF>", as produced by hex2Kascii. If it
-            // is absent, IndexOf gives -1 and Substring throws ArgumentOutOfRangeException.
+            // A sentence ends with the literal text "<CR><LF>", as produced by hex2Kascii; input
+            // without it is a partial line and is dropped.
             int ii = tempHex.IndexOf("<CR><LF>");             
+            if (ii < 0)
+                return;
 
             TempStr = tempHex.Substring(0, ii);             
 
@@ -54,9 +56,8 @@ namespace GarvoLor
             if (isFieldLegit(tempfield))
             {
                 fieldLabel = ArrayStringFields[0];
-                // Commas are counted in the whole trimmed input, not only in the part before
-                // "<CR><LF>".
-                nofields = Regex.Matches(tempHex, ",", RegexOptions.IgnoreCase).Count;
+                // Commas are counted in the part before "<CR><LF>", the part that was split.
+                nofields = Regex.Matches(TempStr, ",", RegexOptions.IgnoreCase).Count;
                 if (nofields >= 0)
                 {
                     // N0183Found holds 30 entries, so at most 29 commas fit. Entries past this
@@ -139,13 +140,14 @@ namespace GarvoLor
         /// <summary>
         /// Accepts "P" labels only when they are exactly six characters ending in NOLP, NOLS or
         /// NOLE. Any other label is accepted when characters 3 to 5 are a key of SentencesDetails.
-        /// The first character is never examined. Labels shorter than 2 characters, or non-P labels
-        /// shorter than 6, throw.
+        /// The first character is never examined. Labels shorter than 6 characters are rejected.
         /// </summary>
         private bool isFieldLegit(string p)
         {
             bool LegitField = false;
             string parsedValue;
+            if (p.Length < 6)
+                return LegitField;
             string type = p.Substring(1, 1);
             if (type == "P")
             {
@@ -296,14 +298,16 @@ namespace GarvoLor
             int indexPos;
             // Try to find a comma separation in the input
             indexPos = tempStr.IndexOf(',');
-            // If not found, exit.
+            // The data begins after the comma that ends the sequence field
+            int dataPos = tempStr.IndexOf(',', indexPos + 1) + 1;
+            // If either comma is not found, exit.
 
-            if (indexPos >= 1)
+            if (indexPos >= 1 && dataPos > 0)
             {
                 string CanId = tempStr.Substring(0, indexPos);
                 string onOff;
                 // Otherwise, remove the leading portion of the input [Sequence and PGN]  Unwanted
-                tempStr = tempStr.Remove(0, 9);
+                tempStr = tempStr.Remove(0, dataPos);
                 // Check if the portion beginning the data [Element 1 of the PGN] begins with "00"
                 switch (CanId)
                 {

@@ -1684,6 +1684,7 @@ namespace GarvoLor
             // Zeroes these counters so a following section read fills from slot 0.
             AlarmNumber = 0;
             PanesNumber = 0;
+            RPMNumber = 0;
             DialNumbers = 0;
             GaugeNumbers = 0;
             COMportGroupFound = false;
@@ -1704,17 +1705,17 @@ namespace GarvoLor
                     // COM group.
                     if (str.StartsWith("[COMport Settings]"))
                     {
-                        // The group is never switched back, so every later non-blank line not
-                        // starting with ";" goes to ParseCOMportSet, and the last one decides the
-                        // port. The COM section therefore has to be the last content in the
-                        // stream. A later header line splits to a single field, and
-                        // ParseCOMportSet reads two.
+                        // The section has one line: the first non-blank line not starting with
+                        // ";" goes to ParseCOMportSet, and the group and flag then drop, so the
+                        // sections after it are skipped.
                         configDataGroup = ConfigDataGroup.COMportSet;
                         COMportGroupFound = true;
                     }
                     else if (!str.StartsWith(";"))
                     {
                         ParseString(str, configDataGroup, sr);
+                        configDataGroup = ConfigDataGroup.None;
+                        COMportGroupFound = false;
                     }
                 }
             }

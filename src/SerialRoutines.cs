@@ -189,8 +189,9 @@ namespace GarvoLor
 
                 // Reads one byte per call and keeps going past the bytes that raised this event,
                 // so one call consumes a whole line and can block in Read for up to ReadTimeout
-                // while the rest arrives. Bytes are read only while bTerminal is true.
-                while (!ReadLineFound)
+                // while the rest arrives. Bytes are read only while bTerminal is true; with it
+                // clear the loop ends and the bytes stay in the port.
+                while (!ReadLineFound && bTerminal)
                 {
                     if (bTerminal)
                     {
@@ -649,7 +650,9 @@ namespace GarvoLor
                         {
                             bLineFeed = false;
                             CarriageRtn = false;
-                            N83.Append(hexElement);
+                            // LF is stored only inside an open sentence.
+                            if (bDollar)
+                                N83.Append(hexElement);
                         }
                         break;
                     case "0D":    // CR
@@ -681,14 +684,14 @@ namespace GarvoLor
                             }
                         }
                         break;
-                    default:          // Filter out Values < 20 or > 0x7D
+                    default:          // Filter out Values < 0x20 or > 0x7D
                         CarriageRtn = false;
                         if (bDollar)
                         {
                             int i = Int32.Parse(hexElement, System.Globalization.NumberStyles.AllowHexSpecifier);
-                            // i is compared in decimal, so bytes 0x00 to 0x13 and 0x7E to 0xFF
-                            // abort the sentence, while 0x14 to 0x7D are kept.
-                            if ((i < 20) || (i > 125))
+                            // Bytes 0x00 to 0x1F and 0x7E to 0xFF abort the sentence, while 0x20
+                            // to 0x7D are kept.
+                            if ((i < 0x20) || (i > 125))
                             {
                                 // N83.Clear() is available only >= .NET 4
                                 int j = N83.Length;

@@ -57,6 +57,21 @@ namespace GarvoLor.Tests
         }
 
         [Fact]
+        public void LoadConfigurationTakesTheComPortAndStartUpsReadFollowsIt()
+        {
+            string file = Path.Combine(App.Home, "port.cfg");
+            File.WriteAllText(file, Settings().Replace("COM1,4800,", "COM4,9600,"));
+            App.Ui(() =>
+            {
+                using (var sr = new StreamReader(file))
+                    Rensania_Config.LoadConfiguration(sr);
+                Assert.Equal("COM4/9600", App.Main.toolStripStatusLabel2.Text);
+                Rensania_Config.ReadDefaultConfigFile();
+                Assert.Equal("COM1/4800", App.Main.toolStripStatusLabel2.Text);
+            });
+        }
+
+        [Fact]
         public void ComPortApplyShowsInTheStatusBar()
         {
             App.Ui(() =>

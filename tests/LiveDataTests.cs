@@ -97,6 +97,9 @@ namespace GarvoLor.Tests
             // No rpm sentence in between: the tach shows 0 and no data.
             Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
             App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
+            // A bare line feed between sentences leaves the next sentence whole.
+            Feed("\n", "$ERRPM,E,0,1900,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+            App.Ui(() => Assert.Equal(1900f, App.Main.rpmCtrl[0].DisplayValue));
         }
 
         [Fact]
@@ -108,6 +111,9 @@ namespace GarvoLor.Tests
                 // 6000 x 0.25 = 1500 rpm; N2K data is shown with the engine sentences after it.
                 Feed("$PNOLN,1F200,08,007017FFFF7F", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
                 App.Ui(() => Assert.Equal(1500f, App.Main.rpmCtrl[0].DisplayValue));
+                // A packet cut short after its sequence field is dropped.
+                Feed("$PNOLN,1F200,08", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+                App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
             }
             finally
             {
@@ -124,6 +130,9 @@ namespace GarvoLor.Tests
             App.Ui(() => Assert.Equal("49°16.450'", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
             // A latitude shorter than the format needs shows no data instead of ending the program.
             Feed("$GPGGA,123519,4916.4,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
+            App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            // A line whose label is cut short is not a sentence.
+            Feed("$GPGG,123519,4916.450,N");
             App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarvoLor;
 using Xunit;
@@ -82,6 +83,9 @@ namespace GarvoLor.Tests
 
                 App.Handler(t, "btnPause_Click");
                 App.Ui(() => main.rpmCtrl[0].DisplayValue = 0);
+                // Data arriving while paused raises the receive handler, which returns unread.
+                SerialRoutines s = SerialRoutines.globalRef;
+                Assert.True(Task.Run(() => App.Call(s, "comPort_DataReceived", s.comPort, null)).Wait(5000));
                 Thread.Sleep(600);
                 Assert.Equal(0f, App.Ui(() => main.rpmCtrl[0].DisplayValue));
                 App.Handler(t, "btnPause_Click");
