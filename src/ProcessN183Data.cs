@@ -70,14 +70,14 @@ namespace GarvoLor
         public void parsePort(String[] RXString)
         {
             // Elements 1 to 11 are read, so the sentence must split into at least 12 elements.
-            // Fields 1 to 5 drive port alarms 0 to 4.
-            inPort.A1 = RXString[1];
+            // Fields 1 to 5 drive port alarms 0 to 4; an empty field is kept as "-", no state.
+            inPort.A1 = RXString[1] == "" ? "-" : RXString[1];
             if (Form1.globalRef.alarmON[0])
             {
                 if (GlobalClass.microDashOpen)
                 {
-                    // Convert.ToChar on a string needs exactly one character; an empty or longer
-                    // field throws. Only the panel currently open is updated.
+                    // Convert.ToChar on a string needs exactly one character; a longer field
+                    // throws. Only the panel currently open is updated.
                     Form1.globalRef.microDash.aButton[0].AlarmState = Convert.ToChar(inPort.A1);
                 }
                 else
@@ -98,7 +98,7 @@ namespace GarvoLor
                 }
             }
 
-            inPort.A2 = RXString[2];
+            inPort.A2 = RXString[2] == "" ? "-" : RXString[2];
             if (Form1.globalRef.alarmON[1])
             {
                 if (GlobalClass.microDashOpen)
@@ -123,7 +123,7 @@ namespace GarvoLor
             }
 
 
-            inPort.A3 = RXString[3];
+            inPort.A3 = RXString[3] == "" ? "-" : RXString[3];
             if (Form1.globalRef.alarmON[2])
             {
                 if (GlobalClass.microDashOpen)
@@ -147,7 +147,7 @@ namespace GarvoLor
                 }
             }
 
-            inPort.A4 = RXString[4];
+            inPort.A4 = RXString[4] == "" ? "-" : RXString[4];
             if (Form1.globalRef.alarmON[3])
             {
                 if (GlobalClass.microDashOpen)
@@ -171,7 +171,7 @@ namespace GarvoLor
                 }
             }
 
-            inPort.A5 = RXString[5];
+            inPort.A5 = RXString[5] == "" ? "-" : RXString[5];
             if (Form1.globalRef.alarmON[4])
             {
                 if (GlobalClass.microDashOpen)
@@ -306,7 +306,7 @@ namespace GarvoLor
 
         public void parseStbd(String[] RXString)
         {
-            inStbd.A1 = RXString[1];
+            inStbd.A1 = RXString[1] == "" ? "-" : RXString[1];
             // Starboard uses alarms 5 to 9, dials 3 to 5, gauges 2 and 3, and panes 4 to 7,
             // mirroring the port layout.
             if (Form1.globalRef.alarmON[5])
@@ -332,7 +332,7 @@ namespace GarvoLor
                 }
             }
 
-            inStbd.A2 = RXString[2];
+            inStbd.A2 = RXString[2] == "" ? "-" : RXString[2];
             if (Form1.globalRef.alarmON[6])
             {
                 if (GlobalClass.microDashOpen)
@@ -356,7 +356,7 @@ namespace GarvoLor
                 }
             }
 
-            inStbd.A3 = RXString[3];
+            inStbd.A3 = RXString[3] == "" ? "-" : RXString[3];
             if (Form1.globalRef.alarmON[7])
             {
                 if (GlobalClass.microDashOpen)
@@ -380,7 +380,7 @@ namespace GarvoLor
                 }
             }
 
-            inStbd.A4 = RXString[4];
+            inStbd.A4 = RXString[4] == "" ? "-" : RXString[4];
             if (Form1.globalRef.alarmON[8])
             {
                 if (GlobalClass.microDashOpen)
@@ -404,7 +404,7 @@ namespace GarvoLor
                 }
             }
 
-            inStbd.A5 = RXString[5];
+            inStbd.A5 = RXString[5] == "" ? "-" : RXString[5];
             if (Form1.globalRef.alarmON[9])
             {
                 if (GlobalClass.microDashOpen)
@@ -551,14 +551,11 @@ namespace GarvoLor
             {
                 if (!GlobalClass.rpmSetting[0].N2Kdata)
                 {
-                    // RPM starts as null, not "-". If this runs before the first RPM sentence,
-                    // Convert.ToSingle turns null into 0, and the meter shows 0 with the timeout
-                    // box left clear.
-                    if (portRPMData.RPM != "-")
+                    // RPM starts as null, not "-". Null, like an empty or unreadable field, fails
+                    // TryParse, so the meter shows 0 with the timeout box ticked.
+                    if (portRPMData.RPM != "-" && Single.TryParse(portRPMData.RPM, out RpmIn))
                     {
-                        // Convert.ToSingle reads with the current culture and throws on text it
-                        // cannot parse.
-                        RpmIn = System.Convert.ToSingle(portRPMData.RPM);
+                        // TryParse reads with the current culture, as the gauges do.
                         // The needle value is scaled down by 1000 while DisplayValue keeps the
                         // full reading. For example, 2350 RPM gives a needle value of 2.35 and
                         // shows 2350.
@@ -606,9 +603,8 @@ namespace GarvoLor
             {
                 if (!GlobalClass.rpmSetting[1].N2Kdata)
                 {
-                    if (stbdRPMData.RPM != "-")
+                    if (stbdRPMData.RPM != "-" && Single.TryParse(stbdRPMData.RPM, out RpmIn))
                     {
-                        RpmIn = System.Convert.ToSingle(stbdRPMData.RPM);
                         rpmIn = RpmIn / 1000;
                         /* Get an initial reading */
                         strR = String.Format(" Stbd RPM N0183.  RPM: {0}    RPMMath:  {1}", RpmIn.ToString(), rpmIn.ToString());
@@ -994,11 +990,12 @@ namespace GarvoLor
 
         public string SetUTCValue(String dataString)
         {
-            if (dataString != "---")
+            // A field shorter than 6 characters shows "---", as a missing one does.
+            if (dataString != "---" && dataString.Length >= 6)
             {
                 string UTCreturn;
-                // Needs at least 6 characters, and anything after the sixth is dropped. For
-                // example, "123519.00" becomes "12:35:19".
+                // Anything after the sixth character is dropped. For example, "123519.00"
+                // becomes "12:35:19".
                 string count1 = dataString.Substring(0, 2);  //Hours Index to 25/0326
                 string count2 = dataString.Substring(2, 2);  //Minutes Index to 2/0531
                 string count3 = dataString.Substring(4, 2);  //Seconds Index to 4/2100

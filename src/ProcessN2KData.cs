@@ -233,6 +233,8 @@ namespace GarvoLor
 
       str2 = dataIn.Substring(18, 4);  //starting at position 6&7 of N2K Dyn message, 2 bytes long
       TestRun3.FuelFlow = LittleHexEndian(str2);  //Converts engine temperature to little endian format
+      int tempFF = int.Parse(TestRun3.FuelFlow, System.Globalization.NumberStyles.HexNumber);  //simple method or above
+      inData3.FuelFlow = tempFF;
       PN2KFuelFlow();  //Update Fuel Flow display
 
       string str4 = dataIn.Substring(22, 8);  //starting at position 6&7 of N2K Dyn message, 2 bytes long
@@ -395,6 +397,8 @@ namespace GarvoLor
 
       str1 = dataIn.Substring(18, 4);  //starting at position 6&7 of N2K Dyn message, 2 bytes long
       TestRun4.FuelFlow = LittleHexEndian(str1);  //Converts engine temperature to little endian format
+      int tempFF = int.Parse(TestRun4.FuelFlow, System.Globalization.NumberStyles.HexNumber);  //simple method or above
+      inData4.FuelFlow = tempFF;
       SN2KFuelFlow();  //Update Fuel Flow display
 
       string str4 = dataIn.Substring(22, 8);  //starting at position 6&7 of N2K Dyn message, 2 bytes long
@@ -834,30 +838,33 @@ namespace GarvoLor
     {
       // Engine hours go to every port pane flagged IsN2KData. With FormattedEHR set, EHRformat
       // "time" selects SetHHMMSSforEHR and any other text selects decimal hours. Otherwise the
-      // seconds are shown as plain text.
+      // seconds are shown as plain text. A packet without hours ("---") shows "---".
       for (int cnt = 0; cnt < 4; cnt++)   //2 each of G1-G4 and D1&2
       {
         if (GlobalClass.pCset[cnt].IsN2KData)
         {
           EHValue = inData3.EngHours;  //s/b GREAT
           PaneSetupCaller = cnt;  //used to identify function caller "pane"
+          // The whole seconds go on, not the float EHValue, whose text loses digits or takes
+          // exponent form past about 16.7 million seconds.
+          string EHText = TestRun3.EngHours == "---" ? "---" : inData3.EngHours.ToString();
           if (GlobalClass.FormattedEHR)  //see GlobalClass line *00292* for GlobalClass.FormattedEHR *0132*
           {
             var Output = GlobalClass.EHRformat;
             if (Output == "time")      //@00304
             {  //see Globalclass *00296* for Input User string descriptors *0132*
-              var CountSecToTime = SetHHMMSSforEHR(EHValue.ToString());  //sets display time as hhmmss with Value=secs float
+              var CountSecToTime = SetHHMMSSforEHR(EHText);  //sets display time as hhmmss with Value=secs
               displayPaneData(cnt, CountSecToTime);
             }
             else
             {
-              var CountSecToTime = SetHHHHforEHR(EHValue.ToString());
+              var CountSecToTime = SetHHHHforEHR(EHText);
               displayPaneData(cnt, CountSecToTime);
             }
           }
           else
           {
-            var Output = string.Format("{0:0000.0}", EHValue);  //modeled after SetDecimalPlaces method to show .xx
+            var Output = EHText == "---" ? EHText : string.Format("{0:0000.0}", inData3.EngHours);  //modeled after SetDecimalPlaces method to show .xx
             displayPaneData(cnt, Output);
           }
         }
@@ -872,23 +879,24 @@ namespace GarvoLor
         if (GlobalClass.pCset[cnt].IsN2KData)
         {
           EHValue = inData4.EngHours;
+          string EHText = TestRun4.EngHours == "---" ? "---" : inData4.EngHours.ToString();
           if (GlobalClass.FormattedEHR)
           {
             var Output = GlobalClass.EHRformat;
             if (Output == "time")      //@00304
             {  //see Globalclass *00296* for Input User string descriptors *0132*
-              var CountSecToTime = SetHHMMSSforEHR(EHValue.ToString());  //sets display time as hhmmss with Value=secs float
+              var CountSecToTime = SetHHMMSSforEHR(EHText);  //sets display time as hhmmss with Value=secs
               displayPaneData(cnt, CountSecToTime);
             }
             else
             {
-              var CountSecToTime = SetHHHHforEHR(EHValue.ToString());
+              var CountSecToTime = SetHHHHforEHR(EHText);
               displayPaneData(cnt, CountSecToTime);
             }
           }
           else
           {
-            var Output = string.Format("{0:0000.0}", EHValue);  //modeled after SetDecimalPlaces method to show .xx
+            var Output = EHText == "---" ? EHText : string.Format("{0:0000.0}", inData4.EngHours);  //modeled after SetDecimalPlaces method to show .xx
             displayPaneData(cnt, Output);
           }
         }
@@ -2661,7 +2669,9 @@ namespace GarvoLor
       {
         if (Testval != "7FFF")   //7FFF is Error condition
         {
-          gauge1Value = (float)Convert.ToSingle(tempVal);  //returned value is int
+          var convToDecimal = Convert.ToSingle(CheckCountryCode("0,004"), Form1.globalRef.nfi);
+          // The level count is scaled by 0.004, as on the dial: raw 25000 gives 100.
+          gauge1Value = (float)Convert.ToSingle(tempVal * convToDecimal);  //returned value is int
           if (GlobalClass.microDashOpen)
           {
             Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1Value);
@@ -2715,9 +2725,7 @@ namespace GarvoLor
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
             case 0:          //Index 0 is US PSI units(convert Pa to PSI)
-              // These literals are parsed with the current thread culture rather than nfi, and
-              // they do not go through CheckCountryCode.
-              PaConvToUnits = Convert.ToSingle(".001");
+              PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
               double gauge1ConvPSI = gauge1Value * PaConvToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
@@ -2731,7 +2739,7 @@ namespace GarvoLor
               }
               break;
             case 1:          //Index 0 is European kPa units
-              PaConvToUnits = Convert.ToSingle(".00014503773773020923");
+              PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
               double gauge1ConvkPa = gauge1Value * PaConvToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
@@ -2745,7 +2753,7 @@ namespace GarvoLor
               }
               break;
             case 2:          //Index 0 is Metric kg/cm^2 units
-              PaConvToUnits = Convert.ToSingle(".000010197162129779");
+              PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1ConvMet = gauge1Value * PaConvToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
               {
@@ -2795,7 +2803,7 @@ namespace GarvoLor
       }
       if (Testval != "FFFF")
       {
-        var convValue = Convert.ToSingle(".01");
+        var convValue = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
         gauge1Value = (float)Convert.ToSingle(tempVal * convValue);  // converted temp to degK;
         switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
         {
@@ -2874,7 +2882,7 @@ namespace GarvoLor
       {
         if (Testval != "7FFF")   //7FFF is Error condition
         {
-          var convValue = Convert.ToSingle(".01");
+          var convValue = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
           dial1Value = (float)Convert.ToSingle(tempVal * convValue);  //returned value is int
           int convToUnits = GlobalClass.dialSet[DialNo].N2Kconvert;
           Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;

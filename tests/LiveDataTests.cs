@@ -66,6 +66,13 @@ namespace GarvoLor.Tests
             GlobalClass.EHRformat = "time";
             Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,1C20");
             App.Ui(() => Assert.Equal("02:00:00", DataPanes.globalRef.paneCtl[1].lblPaneData.Text));
+            // An empty alarm field shows no state, and the rest of the sentence is still shown.
+            Feed("$PNOLP,,V,A,V,A,4.0,1.0,3.0,2.5,1.0,1C20");
+            App.Ui(() =>
+            {
+                Assert.Equal('-', f.alarmCtl[0].AlarmState);
+                Assert.Equal(80f, f.dialCtl[0].Value, 3);
+            });
         }
 
         [Fact]
@@ -97,6 +104,9 @@ namespace GarvoLor.Tests
             // No rpm sentence in between: the tach shows 0 and no data.
             Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
             App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
+            // So does an rpm sentence with an empty rpm field.
+            Feed("$ERRPM,E,0,2350,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0", "$ERRPM,E,0,,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+            App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
         }
 
         [Fact]
@@ -124,6 +134,11 @@ namespace GarvoLor.Tests
             App.Ui(() => Assert.Equal("49°16.450'", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
             // A latitude shorter than the format needs shows no data instead of ending the program.
             Feed("$GPGGA,123519,4916.4,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
+            App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            // So does a short time in a time pane.
+            Panes(7, 7, 0, "GGA");
+            GlobalClass.FormattedUTC = true;
+            Feed("$GPGGA,123519,4916.450,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47", "$GPGGA,1235,4916.450,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
             App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
         }
 
@@ -158,6 +173,19 @@ namespace GarvoLor.Tests
         {
             Assert.Equal("1234h:00m:00s", ProcessN2KData.globalRef.SetHHMMSSforEHR((1234L * 3600).ToString()));
             Assert.Equal("0002.5", ProcessN2KData.globalRef.SetHHHHforEHR("9000"));
+            // 20 000 000 s in an engine parameter packet reaches an N2K pane as hours.
+            GlobalClass.pCset[0].IsN2KData = true;
+            GlobalClass.FormattedEHR = true;
+            GlobalClass.EHRformat = "hour";
+            try
+            {
+                Feed("$PNOLN,1F201,08,00E803FFFFF389FFFF7D00002D3101FFFFFFFFFF000000003228", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+                App.Ui(() => Assert.Equal("5555.6", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            }
+            finally
+            {
+                GlobalClass.pCset[0].IsN2KData = false;
+            }
         }
 
         [Fact]
