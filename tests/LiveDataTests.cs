@@ -66,6 +66,13 @@ namespace GarvoLor.Tests
             GlobalClass.EHRformat = "time";
             Feed("$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,1C20");
             App.Ui(() => Assert.Equal("02:00:00", DataPanes.globalRef.paneCtl[1].lblPaneData.Text));
+            // An empty alarm field shows no state, and the rest of the sentence is still shown.
+            Feed("$PNOLP,,V,A,V,A,4.0,1.0,3.0,2.5,1.0,1C20");
+            App.Ui(() =>
+            {
+                Assert.Equal('-', f.alarmCtl[0].AlarmState);
+                Assert.Equal(80f, f.dialCtl[0].Value, 3);
+            });
         }
 
         [Fact]
@@ -100,6 +107,9 @@ namespace GarvoLor.Tests
             // A bare line feed between sentences leaves the next sentence whole.
             Feed("\n", "$ERRPM,E,0,1900,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
             App.Ui(() => Assert.Equal(1900f, App.Main.rpmCtrl[0].DisplayValue));
+            // An rpm sentence with an empty rpm field shows no data too.
+            Feed("$ERRPM,E,0,2350,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0", "$ERRPM,E,0,,100,A", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+            App.Ui(() => Assert.True(App.Main.rpmCtrl[0].cbxTimeOut.Checked));
         }
 
         [Fact]
@@ -134,6 +144,11 @@ namespace GarvoLor.Tests
             // A line whose label is cut short is not a sentence.
             Feed("$GPGG,123519,4916.450,N");
             App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            // A time shorter than the format needs shows no data too.
+            Panes(7, 7, 0, "GGA");
+            GlobalClass.FormattedUTC = true;
+            Feed("$GPGGA,123519,4916.450,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47", "$GPGGA,1235,4916.450,N,12311.120,W,1,08,0.9,545.4,M,46.9,M,,*47");
+            App.Ui(() => Assert.Equal("---", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
         }
 
         [Fact]
@@ -167,6 +182,19 @@ namespace GarvoLor.Tests
         {
             Assert.Equal("1234h:00m:00s", ProcessN2KData.globalRef.SetHHMMSSforEHR((1234L * 3600).ToString()));
             Assert.Equal("0002.5", ProcessN2KData.globalRef.SetHHHHforEHR("9000"));
+            // 20 000 000 s in an engine parameter packet reaches an N2K pane as hours.
+            GlobalClass.pCset[0].IsN2KData = true;
+            GlobalClass.FormattedEHR = true;
+            GlobalClass.EHRformat = "hour";
+            try
+            {
+                Feed("$PNOLN,1F201,08,00E803FFFFF389FFFF7D00002D3101FFFFFFFFFF000000003228", "$PNOLP,A,V,A,V,A,2.5,1.0,3.0,2.5,1.0,0");
+                App.Ui(() => Assert.Equal("5555.6", DataPanes.globalRef.paneCtl[0].lblPaneData.Text));
+            }
+            finally
+            {
+                GlobalClass.pCset[0].IsN2KData = false;
+            }
         }
 
         [Fact]
