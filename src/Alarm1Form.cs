@@ -630,11 +630,9 @@ namespace GarvoLor
         /// </summary>
         private void Alarm1Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                this.Hide();
-                e.Cancel = true;
-            }
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            this.Hide();
+            e.Cancel = true;
         }
         /// <summary>
         /// contains settings for the currently selected alarm.

@@ -1257,11 +1257,9 @@ namespace GarvoLor
         {
             // Cancelling a user's close keeps this instance and its fields alive, so globalRef and
             // the next SetupFormSet call can reuse it. Application exit and shutdown close it.
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                this.Hide();
-                e.Cancel = true;
-            }
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            this.Hide();
+            e.Cancel = true;
         }
 
         /// <summary>

@@ -241,11 +241,9 @@ namespace GarvoLor
 		{
 			// Closing by the user only hides the form, so this instance, globalRef and the entered
 			// values stay alive for the next Show; application exit and shutdown go ahead.
-			if (e.CloseReason == CloseReason.UserClosing)
-			{
-				this.Hide();
-				e.Cancel = true;	// Prevent form from being destroyed
-			}
+			if (e.CloseReason != CloseReason.UserClosing) return;
+			this.Hide();
+			e.Cancel = true;	// Prevent form from being destroyed
 		}
 
 		private void clearAllToolStripMenuItem_Click(object sender, System.EventArgs e)

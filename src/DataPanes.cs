@@ -124,12 +124,10 @@ namespace GarvoLor
         /// </summary>
         private void DataPanes_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                Hide();
-                e.Cancel = true;
-                Form1.globalRef.OpenPanesWindow();
-            }
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            Hide();
+            e.Cancel = true;
+            Form1.globalRef.OpenPanesWindow();
         }
 
         private void hideToolStripMenuItem_Click(object sender, EventArgs e)

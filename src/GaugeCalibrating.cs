@@ -490,10 +490,9 @@ namespace GarvoLor
 		/// </summary>
 		private void GaugeCalibrating_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-            if (e.CloseReason == CloseReason.UserClosing) {
-                Hide();
-                e.Cancel = true;													//this will cancel the close
-            }
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            Hide();
+            e.Cancel = true;														//this will cancel the close
 		}
 
 		/// <summary>

@@ -505,11 +505,9 @@ namespace GarvoLor
         /// </summary>
         private void PaneSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                this.Dispose();
-            }
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            e.Cancel = true;
+            this.Dispose();
         }
 
         #region Event Definitions
