@@ -1132,13 +1132,13 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               // The factor literals are written with a comma and passed through CheckCountryCode
               // to match DecimalMark before parsing with Form1.globalRef.nfi. If nfi uses "." as
               // its decimal separator while DecimalMark is ",", "0,001" is read with ',' as a
               // group separator and parses as 1.
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double dial1convPSI = dial1Value * convToUnits;  //in psi
+              double dial1convPSI = dial1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 // The micro dashboard takes whole numbers. The int cast truncates toward zero, so
@@ -1153,9 +1153,9 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double dial1convkPa = dial1Value * convToUnits;  //in kPa
+              double dial1convkPa = dial1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convkPa);
@@ -1168,7 +1168,7 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double dial1convMet = dial1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -1235,7 +1235,7 @@ namespace GarvoLor
           dial1Value = (float)Convert.ToSingle(tempVal * convValue , Form1.globalRef.nfi) ;  // converted temp to degK;
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US F units
+            case 0:          //Index 0 is Kelvin units
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1Value);
@@ -1478,7 +1478,7 @@ namespace GarvoLor
           //Test run gives string value 2437. 0.1 converts to Kelvin is 243.7
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US F units
+            case 0:          //Index 0 is Kelvin units
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1Value);
@@ -1568,7 +1568,7 @@ namespace GarvoLor
 
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US F units
+            case 0:          //Index 0 is Kelvin units
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1Value);
@@ -1661,9 +1661,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double dial1convPSI = dial1Value * convToUnits;  //in psi
+              double dial1convPSI = dial1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convPSI);
@@ -1676,9 +1676,9 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double dial1convkPa = dial1Value * convToUnits;  //in kPa
+              double dial1convkPa = dial1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convkPa);
@@ -1691,7 +1691,7 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double dial1convMet = dial1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -1752,9 +1752,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double gauge1convPSI = gauge1Value * convToUnits;  //in psi
+              double gauge1convPSI = gauge1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convPSI);
@@ -1768,9 +1768,9 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double gauge1convkPa = gauge1Value * convToUnits;  //in kPa
+              double gauge1convkPa = gauge1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convkPa);
@@ -1784,7 +1784,7 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1convMet = gauge1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -1849,9 +1849,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double dial1convPSI = dial1Value * convToUnits;  //in psi
+              double dial1convPSI = dial1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convPSI);
@@ -1864,9 +1864,9 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double dial1convkPa = dial1Value * convToUnits;  //in kPa
+              double dial1convkPa = dial1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convkPa);
@@ -1879,7 +1879,7 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double dial1convMet = dial1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -1937,9 +1937,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double gauge1convPSI = gauge1Value * convToUnits;  //in psi
+              double gauge1convPSI = gauge1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convPSI);
@@ -1953,9 +1953,9 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double gauge1convkPa = gauge1Value * convToUnits;  //in kPa
+              double gauge1convkPa = gauge1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convkPa);
@@ -1969,7 +1969,7 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1convMet = gauge1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -2036,9 +2036,9 @@ namespace GarvoLor
             float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
             switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
             {
-              case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+              case 0:          //Index 0 is kPa units (convert Pa to kPa)
                 convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-                double dial1convPSI = dial1Value * convToUnits;  //in psi
+                double dial1convPSI = dial1Value * convToUnits;  //in kPa
                 if (GlobalClass.microDashOpen)
                 {
                   Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convPSI);
@@ -2051,9 +2051,9 @@ namespace GarvoLor
                   Form1.globalRef.dialCtl[DialNo].Invalidate();
                 };
                 break;
-              case 1:          //Index 0 is European kPa units
+              case 1:          //Index 1 is US psi units (convert Pa to psi)
                 convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-                double dial1convkPa = dial1Value * convToUnits;  //in kPa
+                double dial1convkPa = dial1Value * convToUnits;  //in psi
                 if (GlobalClass.microDashOpen)
                 {
                   Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convkPa);
@@ -2066,7 +2066,7 @@ namespace GarvoLor
                   Form1.globalRef.dialCtl[DialNo].Invalidate();
                 };
                 break;
-              case 2:          //Index 0 is Metric kg/cm^2 units
+              case 2:          //Index 2 is Metric kg/cm^2 units
                 convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
                 double dial1convMet = dial1Value * convToUnits;  //in kg/cm^2
                 if (GlobalClass.microDashOpen)
@@ -2141,9 +2141,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double gauge1convPSI = gauge1Value * convToUnits;  //in psi
+              double gauge1convPSI = gauge1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convPSI);
@@ -2157,9 +2157,9 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double gauge1convkPa = gauge1Value * convToUnits;  //in kPa
+              double gauge1convkPa = gauge1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convkPa);
@@ -2173,7 +2173,7 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1convMet = gauge1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -2235,9 +2235,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double dial1convPSI = dial1Value * convToUnits;  //in psi
+              double dial1convPSI = dial1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convPSI);
@@ -2250,9 +2250,9 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double dial1convkPa = dial1Value * convToUnits;  //in kPa
+              double dial1convkPa = dial1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1convkPa);
@@ -2265,7 +2265,7 @@ namespace GarvoLor
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double dial1convMet = dial1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -2325,9 +2325,9 @@ namespace GarvoLor
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double gauge1convPSI = gauge1Value * convToUnits;  //in psi
+              double gauge1convPSI = gauge1Value * convToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convPSI);
@@ -2341,9 +2341,9 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               convToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double gauge1convkPa = gauge1Value * convToUnits;  //in kPa
+              double gauge1convkPa = gauge1Value * convToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1convkPa);
@@ -2357,7 +2357,7 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               };
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               convToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1convMet = gauge1Value * convToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -2420,7 +2420,7 @@ namespace GarvoLor
           dial1Value = (float)Convert.ToSingle((tempVal * convValue), Form1.globalRef.nfi);  //Converts to Kelvin????
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US F units
+            case 0:          //Index 0 is Kelvin units
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1Value);
@@ -2508,7 +2508,7 @@ namespace GarvoLor
           gauge1Value = (float)Convert.ToSingle((tempVal * gauge1Value1), Form1.globalRef.nfi);  //Converts to Kelvin????
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)  //Not sure if this is right
           {
-            case 0:          //Index 0 is US F units
+            case 0:          //Index 0 is Kelvin units
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1Value);
@@ -2724,9 +2724,9 @@ namespace GarvoLor
           float PaConvToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
-            case 0:          //Index 0 is US PSI units(convert Pa to PSI)
+            case 0:          //Index 0 is kPa units (convert Pa to kPa)
               PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,001"), Form1.globalRef.nfi);
-              double gauge1ConvPSI = gauge1Value * PaConvToUnits;  //in psi
+              double gauge1ConvPSI = gauge1Value * PaConvToUnits;  //in kPa
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1ConvPSI);
@@ -2738,9 +2738,9 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1ConvPSI;
               }
               break;
-            case 1:          //Index 0 is European kPa units
+            case 1:          //Index 1 is US psi units (convert Pa to psi)
               PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,00014503773773020923"), Form1.globalRef.nfi);
-              double gauge1ConvkPa = gauge1Value * PaConvToUnits;  //in kPa
+              double gauge1ConvkPa = gauge1Value * PaConvToUnits;  //in psi
               if (GlobalClass.microDashOpen)
               {
                 Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1ConvkPa);
@@ -2752,7 +2752,7 @@ namespace GarvoLor
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1ConvkPa;
               }
               break;
-            case 2:          //Index 0 is Metric kg/cm^2 units
+            case 2:          //Index 2 is Metric kg/cm^2 units
               PaConvToUnits = Convert.ToSingle(CheckCountryCode("0,000010197162129779"), Form1.globalRef.nfi);
               double gauge1ConvMet = gauge1Value * PaConvToUnits;  //in kg/cm^2
               if (GlobalClass.microDashOpen)
@@ -2807,7 +2807,7 @@ namespace GarvoLor
         gauge1Value = (float)Convert.ToSingle(tempVal * convValue);  // converted temp to degK;
         switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
         {
-          case 0:          //Index 0 is US PSI units(converted to deg F)
+          case 0:          //Index 0 is Kelvin units
             if (GlobalClass.microDashOpen)  //maybe replace with GUI specific code for Farenheit
             {
               Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1Value);
@@ -2819,7 +2819,7 @@ namespace GarvoLor
               Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
             }
             break;
-          case 1:          //Index 0 is European Celcius units(convert to deg C)
+          case 1:          //Index 1 is Celsius units (convert to deg C)
             double gauge1degKConvCels = (double)gauge1Value - 273;
             if (GlobalClass.microDashOpen)
             {
@@ -2832,7 +2832,7 @@ namespace GarvoLor
               Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1degKConvCels;
             }
             break;
-          case 2:          //Index 0 is Metric (converted to deg F)  
+          case 2:          //Index 2 is Fahrenheit units (converted to deg F)  
             double gauge1degKConvFaren = ((double)gauge1Value - 273) * 1.8 + 32;
             if (GlobalClass.microDashOpen)
             {
