@@ -219,6 +219,8 @@ namespace GarvoLor
                 // add credentials
                 mySmtpClient.Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
                 mySmtpClient.Port = 587;
+                // STARTTLS, so the credentials and the message cross the network encrypted
+                mySmtpClient.EnableSsl = true;
 
                 // send the message
                 mySmtpClient.Send(sendingEmail);

@@ -287,12 +287,15 @@ namespace GarvoLor.Tests
             Assert.EndsWith(",info,:Command Sends:,@P000\n", log);
         }
 
-        /// <summary>The mail stand-in at mail.example:587 (a hosts line points it here) delivers into a Maildir.</summary>
+        /// <summary>
+        /// The mail stand-in at mail.example:587 (a hosts line points it here) takes a message only
+        /// over STARTTLS, with the program's login, and delivers it into a Maildir.
+        /// </summary>
         [Fact]
         public void TroubleshootConsoleEmailsItsTextAndNeedsASender()
         {
             string maildir = Path.Combine(App.Home, "mail");
-            var smtpd = Process.Start(new ProcessStartInfo("aiosmtpd", "-n -l mail.example:587 -c aiosmtpd.handlers.Mailbox \"" + maildir + "\"") { UseShellExecute = false });
+            var smtpd = Process.Start(new ProcessStartInfo(Path.Combine(App.Repo, "stubs", "mailserver.py"), "mail.example:587 /usr/local/share/ca-certificates/mail.example.crt /etc/ssl/private/mail.example.key SMTP_USERNAME SMTP_PASSWORD \"" + maildir + "\"") { UseShellExecute = false });
             try
             {
                 for (int i = 0; i < 100 && !Listening(); i++)
