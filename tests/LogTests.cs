@@ -10,6 +10,12 @@ namespace GarvoLor.Tests
 {
     public class LogTests
     {
+        // The program is started before a test touches its settings, which start-up copies anew.
+        public LogTests()
+        {
+            Assert.NotNull(App.Main);
+        }
+
         // The program holds its log files open exclusively, which Mono enforces in-process.
         static string Read(string name)
         {
