@@ -1128,7 +1128,7 @@ namespace GarvoLor
         {
           // The raw count is multiplied by 100 before the unit factor, so raw 1000 gives 100000
           // before scaling.
-          dial1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi) ;  //convert hz to Pa??
+          dial1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi) ;  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
@@ -1232,7 +1232,7 @@ namespace GarvoLor
         {
           var convValue = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
           //if Normalized string is FFFF then N2K data is invalid (not available)
-          dial1Value = (float)Convert.ToSingle(tempVal * convValue , Form1.globalRef.nfi) ;  // converted temp to degK;
+          dial1Value = Convert.ToSingle(tempVal * convValue , Form1.globalRef.nfi) ;  // converted temp to degK;
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
             case 0:          //Index 0 is Kelvin units
@@ -1242,8 +1242,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1Value;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1Value;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1Value;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -1256,8 +1256,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1convCels;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1convCels;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -1321,15 +1321,15 @@ namespace GarvoLor
         {
           var convToDecimal = Convert.ToSingle(CheckCountryCode("0,004"), Form1.globalRef.nfi);
           // The level count is scaled by 0.004, so raw 25000 (wire "A861") gives 100.
-          dial1Value = (float)Convert.ToSingle((tempVal *convToDecimal), Form1.globalRef.nfi);  //convert to decimal
+          dial1Value = Convert.ToSingle((tempVal *convToDecimal), Form1.globalRef.nfi);  //convert to decimal
           if (GlobalClass.microDashOpen)
           {
             Form1.globalRef.microDash.aDials[DialNo].UpdateStatusBar((int)dial1Value);
           }
           else
           {
-            Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;
-            Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1Value;
+            Form1.globalRef.dialCtl[DialNo].Value = dial1Value;
+            Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1Value;
             Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
             Form1.globalRef.dialCtl[DialNo].Invalidate();
           };
@@ -1374,7 +1374,7 @@ namespace GarvoLor
       {
         if (Testval != "7F")   //7F is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle(tempVal, Form1.globalRef.nfi);  //returned value is int
+          gauge1Value = Convert.ToSingle(tempVal, Form1.globalRef.nfi);  //returned value is int
           int convToUnits = GlobalClass.gaugeSet[GaugeNo].N2Kconvert;  //no math needed since 1/2 deg resolution
           if (GlobalClass.microDashOpen)
           {
@@ -1383,8 +1383,8 @@ namespace GarvoLor
           }
           else
           {
-            Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-            Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+            Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+            Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
             Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
             Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
           }
@@ -1431,10 +1431,10 @@ namespace GarvoLor
         {
           var convToDecimal = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
           // Volts are counts of 0.01 V, so raw 1420 gives 14.2.
-          gauge1Value = (float)Convert.ToSingle(tempVal * convToDecimal, Form1.globalRef.nfi);  //returned value is int
+          gauge1Value = Convert.ToSingle(tempVal * convToDecimal, Form1.globalRef.nfi);  //returned value is int
           int convToUnits = GlobalClass.gaugeSet[GaugeNo].N2Kconvert;  //no math needed since 1/2 deg resolution
-          Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-          Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+          Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+          Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
           Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
           Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
 
@@ -1474,7 +1474,7 @@ namespace GarvoLor
           var dial1Value1 = Convert.ToSingle(CheckCountryCode("0,1"), Form1.globalRef.nfi);
           // Counts of 0.1 are scaled here, so raw 3631 gives 363.1. The Celsius case then shows
           // 90.1, and the Fahrenheit case (363.1 - 273) × 1.8 + 32 = 194.18.
-          dial1Value = (float)Convert.ToSingle((tempVal * dial1Value1), Form1.globalRef.nfi);  //Output in deg K???Make string?
+          dial1Value = Convert.ToSingle((tempVal * dial1Value1), Form1.globalRef.nfi);  //Output in deg K???Make string?
           //Test run gives string value 2437. 0.1 converts to Kelvin is 243.7
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
@@ -1485,8 +1485,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1Value;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1Value;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1Value;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -1499,8 +1499,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1convCels;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1convCels;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -1564,7 +1564,7 @@ namespace GarvoLor
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
           var gauge1Value1 = Convert.ToSingle(CheckCountryCode("0,1"), Form1.globalRef.nfi);
-          gauge1Value = (float)Convert.ToSingle((tempVal * gauge1Value1), Form1.globalRef.nfi);  //Output in deg K???Make string?
+          gauge1Value = Convert.ToSingle((tempVal * gauge1Value1), Form1.globalRef.nfi);  //Output in deg K???Make string?
 
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -1576,8 +1576,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               }
@@ -1591,8 +1591,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convCels;
-                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convCels;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convCels;
+                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1convCels;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               }
@@ -1657,7 +1657,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          dial1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+          dial1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
@@ -1748,7 +1748,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+          gauge1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -1778,7 +1778,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convkPa;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convkPa;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convkPa;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -1794,7 +1794,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convMet;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -1845,7 +1845,7 @@ namespace GarvoLor
         {
           // The count is multiplied by 1000 here, not 100, so raw 300 gives 300000 before unit
           // scaling.
-          dial1Value = (float)Convert.ToSingle((tempVal * 1000), Form1.globalRef.nfi);  //convert Kpa to Pa
+          dial1Value = Convert.ToSingle((tempVal * 1000), Form1.globalRef.nfi);  //convert Kpa to Pa
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
@@ -1933,7 +1933,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle((tempVal * 1000), Form1.globalRef.nfi);  //convert Kpa to Pa
+          gauge1Value = Convert.ToSingle((tempVal * 1000), Form1.globalRef.nfi);  //convert Kpa to Pa
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -1979,7 +1979,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convMet;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -2032,7 +2032,7 @@ namespace GarvoLor
         {
           if (Testval != "FFFF")   //FFFF is not N2K data
           {
-            dial1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+            dial1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
             float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
             switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
             {
@@ -2137,7 +2137,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+          gauge1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -2183,7 +2183,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convMet;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -2231,7 +2231,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          dial1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+          dial1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
@@ -2321,7 +2321,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
+          gauge1Value = Convert.ToSingle((tempVal * 100), Form1.globalRef.nfi);  //convert hz to Pa??
           float convToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -2367,7 +2367,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convMet;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -2417,7 +2417,7 @@ namespace GarvoLor
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
           var convValue = Convert.ToSingle(CheckCountryCode("0,1"), Form1.globalRef.nfi);
-          dial1Value = (float)Convert.ToSingle((tempVal * convValue), Form1.globalRef.nfi);  //Converts to Kelvin????
+          dial1Value = Convert.ToSingle((tempVal * convValue), Form1.globalRef.nfi);  //Converts to Kelvin????
           switch (GlobalClass.dialSet[DialNo].N2KUnitIndex)
           {
             case 0:          //Index 0 is Kelvin units
@@ -2427,8 +2427,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1Value;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1Value;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1Value;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -2441,8 +2441,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.dialCtl[DialNo].Value = (float)dial1convCels;
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].Value = dial1convCels;
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1convCels;
                 Form1.globalRef.dialCtl[DialNo].cbxTimeOut.CheckState = CheckState.Unchecked;
                 Form1.globalRef.dialCtl[DialNo].Invalidate();
               }
@@ -2505,7 +2505,7 @@ namespace GarvoLor
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
           var gauge1Value1 = Convert.ToSingle(CheckCountryCode("0,1"), Form1.globalRef.nfi);
-          gauge1Value = (float)Convert.ToSingle((tempVal * gauge1Value1), Form1.globalRef.nfi);  //Converts to Kelvin????
+          gauge1Value = Convert.ToSingle((tempVal * gauge1Value1), Form1.globalRef.nfi);  //Converts to Kelvin????
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)  //Not sure if this is right
           {
             case 0:          //Index 0 is Kelvin units
@@ -2516,8 +2516,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               }
@@ -2531,8 +2531,8 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convCels;
-                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convCels;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convCels;
+                Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1convCels;
                 Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                 Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
               }
@@ -2547,7 +2547,7 @@ namespace GarvoLor
                 }
                 else
                 {
-                  Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1convFaren;
+                  Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1convFaren;
                   Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1convFaren;
                   Form1.globalRef.gaugeCtl[GaugeNo].cbxNoData.CheckState = CheckState.Unchecked;
                   Form1.globalRef.gaugeCtl[GaugeNo].Invalidate();
@@ -2589,7 +2589,7 @@ namespace GarvoLor
           {
             // RPM counts are quarter revolutions per minute: wire "7017" reads 6000 and gives 1500
             // rpm. The dial Value is in thousands (1.5), while DisplayValue keeps 1500.
-            RPM1Value = (float)inData5.RPM * .25f;                  //Port rpm(.25);   
+            RPM1Value = inData5.RPM * .25f;                  //Port rpm(.25);   
             float rpm1 = RPM1Value / 1000;
             if (RPM1Value < 0) { rpm1 = 0; }
             if (GlobalClass.microDashOpen)
@@ -2622,7 +2622,7 @@ namespace GarvoLor
         {
           if (TestRun6.RPM != "FFFF")   //Invalid data returns FFFF;  FFFF00?
           {
-            RPM2Value = (float)inData6.RPM * .25f;                  //Stbd rpm(.25);
+            RPM2Value = inData6.RPM * .25f;                  //Stbd rpm(.25);
             float rpm2 = RPM2Value / 1000;
             if (RPM2Value < 0) { rpm2 = 0; }
             if (GlobalClass.microDashOpen)
@@ -2671,7 +2671,7 @@ namespace GarvoLor
         {
           var convToDecimal = Convert.ToSingle(CheckCountryCode("0,004"), Form1.globalRef.nfi);
           // The level count is scaled by 0.004, as on the dial: raw 25000 gives 100.
-          gauge1Value = (float)Convert.ToSingle(tempVal * convToDecimal);  //returned value is int
+          gauge1Value = Convert.ToSingle(tempVal * convToDecimal);  //returned value is int
           if (GlobalClass.microDashOpen)
           {
             Form1.globalRef.microDash.aGauges[GaugeNo].verticalProgressBar1.UpdateStatusBar((int)gauge1Value);
@@ -2679,8 +2679,8 @@ namespace GarvoLor
           }
           else
           {
-            Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-            Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+            Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+            Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
           }
         }
         else
@@ -2720,7 +2720,7 @@ namespace GarvoLor
       {
         if (Testval != "FFFF")   //FFFF is not N2K data
         {
-          gauge1Value = (float)Convert.ToSingle(tempVal * 100);  //convert hz to Pa??
+          gauge1Value = Convert.ToSingle(tempVal * 100);  //convert hz to Pa??
           float PaConvToUnits;  //radio button selection for appropriate math conversion only in N2K mode!
           switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
           {
@@ -2748,7 +2748,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1ConvkPa;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1ConvkPa;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1ConvkPa;
               }
               break;
@@ -2762,7 +2762,7 @@ namespace GarvoLor
               }
               else
               {
-                Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1ConvMet;
+                Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1ConvMet;
                 Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1ConvMet;
               }
               break;
@@ -2804,7 +2804,7 @@ namespace GarvoLor
       if (Testval != "FFFF")
       {
         var convValue = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
-        gauge1Value = (float)Convert.ToSingle(tempVal * convValue);  // converted temp to degK;
+        gauge1Value = Convert.ToSingle(tempVal * convValue);  // converted temp to degK;
         switch (GlobalClass.gaugeSet[GaugeNo].N2KUnitIndex)
         {
           case 0:          //Index 0 is Kelvin units
@@ -2815,8 +2815,8 @@ namespace GarvoLor
             }
             else
             {
-              Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1Value;
-              Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1Value;
+              Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1Value;
+              Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = gauge1Value;
             }
             break;
           case 1:          //Index 1 is Celsius units (convert to deg C)
@@ -2828,7 +2828,7 @@ namespace GarvoLor
             }
             else
             {
-              Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1degKConvCels;
+              Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1degKConvCels;
               Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1degKConvCels;
             }
             break;
@@ -2841,7 +2841,7 @@ namespace GarvoLor
             }
             else
             {
-              Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)gauge1degKConvFaren;
+              Form1.globalRef.gaugeCtl[GaugeNo].Position = gauge1degKConvFaren;
               Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)gauge1degKConvFaren;
             }
             break;
@@ -2883,10 +2883,10 @@ namespace GarvoLor
         if (Testval != "7FFF")   //7FFF is Error condition
         {
           var convValue = Convert.ToSingle(CheckCountryCode("0,01"), Form1.globalRef.nfi);
-          dial1Value = (float)Convert.ToSingle(tempVal * convValue);  //returned value is int
+          dial1Value = Convert.ToSingle(tempVal * convValue);  //returned value is int
           int convToUnits = GlobalClass.dialSet[DialNo].N2Kconvert;
-          Form1.globalRef.dialCtl[DialNo].Value = (float)dial1Value;
-          Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)dial1Value;
+          Form1.globalRef.dialCtl[DialNo].Value = dial1Value;
+          Form1.globalRef.dialCtl[DialNo].DisplayValue = dial1Value;
         }
         else
         {
@@ -2945,7 +2945,7 @@ namespace GarvoLor
       if (bytes == null || bytes.Length <= 0)
         return null;
 
-      byte num1 = (byte)0;
+      byte num1 = 0;
       int num2 = 0;
       string[] strArray = new string[16]
       {
@@ -2971,12 +2971,12 @@ namespace GarvoLor
       // Upper case is what the no-data text comparisons expect.
       for (; num2 < bytes.Length; ++num2)
       {
-        num1 = (byte)((uint)bytes[num2] & 240U);
-        int index1 = (int)num1 >> 4;
+        num1 = (byte)(bytes[num2] & 240U);
+        int index1 = num1 >> 4;
         int index2 = index1 & 15;
         stringBuilder.Append(strArray[index2]);
-        num1 = (byte)((uint)bytes[num2] & 15U);
-        stringBuilder.Append(strArray[(int)num1]);
+        num1 = (byte)(bytes[num2] & 15U);
+        stringBuilder.Append(strArray[num1]);
       }
       string str = stringBuilder.ToString();
       return str;
