@@ -202,12 +202,11 @@ namespace GarvoLor
     /// status1 40-43, status2 44-47, load 48-49 and torque 50-51. The text must be at least 52
     /// characters, or Substring throws.
     /// </summary>
-    public void parseHexN2K_PDyn(string HexChar)
+    public void parseHexN2K_PDyn(string dataIn)
     {
       // Fields are decoded and stored one after another. A non-hex character makes Parse throw
       // FormatException. The earlier fields of this packet are then already updated, and the later
       // ones keep the previous packet's values.
-      string dataIn = HexChar;
       string str1, str2;  //Test run shows "01" at 0&2 position, "0," is HUD 2 ->ODin
       str1 = dataIn.Substring(2, 4);  //starting at position 2&3 of N2K Dyn message, 2 bytes long
       // The hex text needs to be upper case. Parse accepts "ffff", but the no-data checks compare
@@ -371,9 +370,8 @@ namespace GarvoLor
     /// Same layout and rules as parseHexN2K_PDyn. It writes the starboard copies TestRun4 and
     /// inData4 and drives the starboard panes 4-7.
     /// </summary>
-    public void parseHexN2K_SDyn(string HexChar)
+    public void parseHexN2K_SDyn(string dataIn)
     {
-      string dataIn = HexChar;
       string str1;  //Test run shows "01", "0," is HUD 2 Char ->ODin
       str1 = dataIn.Substring(2, 4);  //starting at position 2&3 of N2K Dyn message, 2 bytes long
       TestRun4.OilPres = LittleHexEndian(str1);  //Converts engine pressure to little endian format
@@ -524,9 +522,8 @@ namespace GarvoLor
     /// Decodes a port rapid engine packet: chars 0-1 are skipped, then RPM 2-5, turbo 6-9 and
     /// tilt/trim 10-11. It needs at least 12 hex characters.
     /// </summary>
-    public void parseHexN2K_PRapid(string HexChar)
+    public void parseHexN2K_PRapid(string dataIn)
     {
-      string dataIn = HexChar;
       string str1;
       //N2K PGN127488 Rapid Engine Data Packet
       //  { EngInst=byte[0x00], Rev=.25, Turbo=Hx100, Tilt_Trim=sb/3/4/0xFF}
@@ -555,9 +552,8 @@ namespace GarvoLor
     /// <summary>
     /// Starboard copy of parseHexN2K_PRapid, writing TestRun6 and inData6.
     /// </summary>
-    public void parseHexN2K_SRapid(string HexChar)
+    public void parseHexN2K_SRapid(string dataIn)
     {
-      string dataIn = HexChar;
       string str1;
       //N2K PGN127488 Rapid Engine Data Packet
       //  { EngInst=byte[0x00], Rev=.25, Turbo=Hx100, Tilt_Trim=sb/3/4/0xFF}
@@ -586,9 +582,8 @@ namespace GarvoLor
     /// pressure is at 4-7, oil temp at 8-11 and status at 12-13. It needs at least 14 hex
     /// characters.
     /// </summary>
-    public void parseHexN2K_PTrans(string HexChar)
+    public void parseHexN2K_PTrans(string dataIn)
     {
-      string dataIn = HexChar;
       string str1;
       //N2K PGN127493 Transmission Parameters packet
       //   { Instance=4msb, ?=4Lsb, GEAR=0x00, Oil_Press=short, Oil_Temp=unsigned, ?Status=byte}
@@ -616,11 +611,10 @@ namespace GarvoLor
       inData_PTrans.Status = temp16;
     } 
     //Not able to make this work. Dyn doesn't make it available.
-    public void parseHexN2K_STrans(string HexChar)
+    public void parseHexN2K_STrans(string dataIn)
     {
       // Starboard copy of parseHexN2K_PTrans, writing TestRun_STrans and inData_STrans with the
       // same character positions.
-      string dataIn = HexChar;
       string str1;
       //N2K PGN127493 Transmission Parameters packet
       //   { Instance=4msb, ?=4Lsb, GEAR=0x00, Oil_Press=short, Oil_Temp=unsigned, ?Status=byte}
@@ -651,9 +645,8 @@ namespace GarvoLor
     /// 6-13, so it needs at least 14 hex characters. "7FFF" in the level text is what the fuel
     /// level displays treat as no data.
     /// </summary>
-    public void parseHexN2K_PFuel(string HexChar)
+    public void parseHexN2K_PFuel(string dataIn)
     {
-      string dataIn = HexChar;
       string str1;
       //N2K PGN127505 FluidLevel Parameters packet
       //   { FluidType=byte,Level=4, Capacity=8 - all little Endian }
@@ -668,10 +661,9 @@ namespace GarvoLor
       uint tempCapacity = uint.Parse(TestRun_PFuel.Capacity, System.Globalization.NumberStyles.HexNumber);  //simple method or above
       inData_PFuel.Capacity = tempCapacity;
     }
-    public void parseHexN2K_SFuel(string HexChar)
+    public void parseHexN2K_SFuel(string dataIn)
     {
     // Starboard copy of parseHexN2K_PFuel, writing TestRun_SFuel and inData_SFuel.
-    string dataIn = HexChar;
     string str1;
     //N2K PGN127505 FluidLevel Parameters packet
     //   { FluidType=byte,Level=4, Capacity=8 - all little Endian }
@@ -740,24 +732,18 @@ namespace GarvoLor
     /// </summary>
     private string hex2binary8(string hexvalue)
     {
-      string binaryval = "";
-      binaryval = Convert.ToString(Convert.ToByte(hexvalue, 16), 2);
-      return binaryval;
+      return Convert.ToString(Convert.ToByte(hexvalue, 16), 2);
     }
     /// <summary>
     /// Leading zeros are dropped here too: "00FF" gives "11111111".
     /// </summary>
     private string hex2binary16(string hexvalue)
     {
-      string binaryval = "";
-      binaryval = Convert.ToString(Convert.ToInt32(hexvalue, 16), 2);
-      return binaryval;
+      return Convert.ToString(Convert.ToInt32(hexvalue, 16), 2);
     }
     private string hex2binary32(string hexvalue)
     {
-      string binaryval = "";
-      binaryval = Convert.ToString(Convert.ToInt64(hexvalue, 16), 2);
-      return binaryval;
+      return Convert.ToString(Convert.ToInt64(hexvalue, 16), 2);
     }
     /// <summary>
     /// Accepts up to 8 binary digits. "11111111" gives 255, and a ninth digit throws
@@ -783,8 +769,7 @@ namespace GarvoLor
     public static int ToDecimal16(string bin)
     {
       Int16 b = Convert.ToInt16(bin, 2);
-      int c = (short)b;
-      return c;    //up to 32767 signed values
+      return b;    //up to 32767 signed values
     }
     /// <summary>
     /// Gives 0-65535. A seventeenth digit throws OverflowException.
@@ -792,14 +777,12 @@ namespace GarvoLor
     public static int ToDecimalU16(string bin)
     {
       int b = Convert.ToUInt16(bin, 2);
-      int c = (int)b;
-      return c;    //up to 65535 unsigned values
+      return b;    //up to 65535 unsigned values
     }
     public static uint ToDecimal32(string bin)
     {
       uint b = Convert.ToUInt32(bin, 2);
-      uint c = b;
-      return c;
+      return b;
     }
 
     //Port engine data reading and appropriately routing
@@ -2901,8 +2884,7 @@ namespace GarvoLor
     /// </summary>
     public void displayPaneData(int PaneNo, string dataItems)  //step processOuput: Form1.ProcessData Class line *139
     {
-      int paneNumber = PaneNo;
-      DataPanes.globalRef.paneCtl[paneNumber].SetPaneDataText(dataItems);
+      DataPanes.globalRef.paneCtl[PaneNo].SetPaneDataText(dataItems);
     }   //updates the panel displays
     public void AlarmColorSetting(char alarmState, string controlCalling)
     {
@@ -2936,8 +2918,7 @@ namespace GarvoLor
     {
       // ASCIIEncoding replaces each byte above 7F with '?'.
       System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-      string constructedString = encoding.GetString(characters);
-      return (constructedString);
+      return encoding.GetString(characters);
     }   //converts received byte array to string
     public static string byteArrayToHexString(byte[] bytes)
     {
@@ -2978,8 +2959,7 @@ namespace GarvoLor
         num1 = (byte)(bytes[num2] & 15U);
         stringBuilder.Append(strArray[num1]);
       }
-      string str = stringBuilder.ToString();
-      return str;
+      return stringBuilder.ToString();
     }
     /// <summary>
     /// Works like hex2ascii, but 00 shows as "&lt;0&gt;", 0D as "&lt;CR&gt;" and 0A as
@@ -3038,8 +3018,7 @@ namespace GarvoLor
       {
         Int64 count1 = Convert.ToInt64(dataString);
         TimeSpan t = TimeSpan.FromSeconds(count1);
-        string answer = string.Format("{0:D2}h:{1:D2}m:{2:D2}s", (int)t.TotalHours, t.Minutes, t.Seconds);
-        return answer;
+        return string.Format("{0:D2}h:{1:D2}m:{2:D2}s", (int)t.TotalHours, t.Minutes, t.Seconds);
       }
       else
       {
@@ -3054,8 +3033,7 @@ namespace GarvoLor
         Int64 count1 = Convert.ToInt64(dataString);
         // Seconds are divided by 3600, so 9000 gives 2.5 hours.
         float answerf = (float)count1 / 3600;
-        String answer = string.Format("{0:0000.0}", answerf);
-        return answer;
+        return string.Format("{0:0000.0}", answerf);
       }
       else
       {
