@@ -2926,9 +2926,9 @@ namespace GarvoLor
       if (bytes == null || bytes.Length <= 0)
         return null;
 
-      byte num1 = 0;
-      int num2 = 0;
-      string[] strArray = new string[16]
+      byte tempByte = 0;
+      int index = 0;
+      string[] hexDigits = new string[16]
       {
         "0",
         "1",
@@ -2950,14 +2950,14 @@ namespace GarvoLor
       System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder(bytes.Length * 2);
       // Each byte becomes two upper-case hex digits, high nibble first: {0x1F, 0xA0} gives "1FA0".
       // Upper case is what the no-data text comparisons expect.
-      for (; num2 < bytes.Length; ++num2)
+      for (; index < bytes.Length; ++index)
       {
-        num1 = (byte)(bytes[num2] & 240U);
-        int index1 = num1 >> 4;
+        tempByte = (byte)(bytes[index] & 240U);
+        int index1 = tempByte >> 4;
         int index2 = index1 & 15;
-        stringBuilder.Append(strArray[index2]);
-        num1 = (byte)(bytes[num2] & 15U);
-        stringBuilder.Append(strArray[num1]);
+        stringBuilder.Append(hexDigits[index2]);
+        tempByte = (byte)(bytes[index] & 15U);
+        stringBuilder.Append(hexDigits[tempByte]);
       }
       return stringBuilder.ToString();
     }
