@@ -39,8 +39,7 @@ namespace GarvoLor
             string fieldLabel;
             string[] ArrayStringFields = new string[30];
 
-            string tempHex = HexChar;
-            tempHex = tempHex.Trim();
+            string tempHex = HexChar.Trim();
 
             // A sentence ends with the literal text "<CR><LF>", as produced by hex2Kascii; input
             // without it is a partial line and is dropped.
@@ -151,8 +150,7 @@ namespace GarvoLor
             string type = p.Substring(1, 1);
             if (type == "P")
             {
-                int valstr = p.Length;
-                if (valstr == 6)
+                if (p.Length == 6)
                 {
                     parsedValue = p.Substring(2, 4);
                     switch (parsedValue)
@@ -188,8 +186,7 @@ namespace GarvoLor
         public static string ByteArrayToString(byte[] characters)
         {
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-            string constructedString = encoding.GetString(characters);
-            return constructedString;
+            return encoding.GetString(characters);
         }
         /// <summary>
         /// Each byte becomes two upper-case hex digits, e.g. {0x3C, 0x0A} gives "3C0A". Null or
