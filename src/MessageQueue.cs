@@ -44,9 +44,7 @@ namespace GarvoLor
             // Null or empty lines are dropped here instead of reaching Substring.
             if (string.IsNullOrEmpty(dataString))
                 return false;
-            string result;
-            result = dataString.Substring(0, 1);
-            if (result == "$")
+            if (dataString.Substring(0, 1) == "$")
                 return true;
             else
                 return false;
