@@ -1493,8 +1493,7 @@ namespace GarvoLor
             if (g.Length < 2) g = "0" + g;
             string b = Convert.ToString(c.B, 16);
             if (b.Length < 2) b = "0" + b;
-            string text = "#" + r + g + b;
-            return text;
+            return "#" + r + g + b;
 
         }
 
@@ -2016,15 +2015,12 @@ namespace GarvoLor
 
 
             // SelectedIndex is -1 when nothing is chosen, which sends the Gray hex string.
-            int lColor = cbxA_LowColor.SelectedIndex;
-            lcolor = ColorToHexString(GetColorFromIndex(lColor));
+            lcolor = ColorToHexString(GetColorFromIndex(cbxA_LowColor.SelectedIndex));
 
-            int mColor = cbxA_MidColor.SelectedIndex;
-            mcolor = ColorToHexString(GetColorFromIndex(mColor));
+            mcolor = ColorToHexString(GetColorFromIndex(cbxA_MidColor.SelectedIndex));
 
 
-            int hColor = cbxA_HighColor.SelectedIndex;
-            hcolor = ColorToHexString(GetColorFromIndex(hColor));
+            hcolor = ColorToHexString(GetColorFromIndex(cbxA_HighColor.SelectedIndex));
 
 
             Majors    =  noMajors;
