@@ -2437,11 +2437,10 @@ namespace GarvoLor
         private void GaugeCalibrateOpen()
         {
             calSetup = new GaugeCalibrating(); // clear the calSetup here
-            int anNo = analogNo;
             // The cast to byte is unchecked, so an analogNo of 256 would become 0.
             calSetup.AnalogNo = (byte)analogNo;
             calSetup.AnalogName = lblAnalogSource.Text;
-            calSetup.PortStbd = GlobalClass.analogData[anNo].portStbd;
+            calSetup.PortStbd = GlobalClass.analogData[analogNo].portStbd;
             // These conversions use the current culture and throw FormatException on an empty or
             // non-numeric box before the calibration dialog is shown.
             calSetup.GaugeVolt1 = Convert.ToSingle(tbxVolt1.Text);
@@ -2455,16 +2454,15 @@ namespace GarvoLor
         private void OpenMD33CalValues()
         {
             calSetup = new GaugeCalibrating(); // clear the calSetup here
-            int anNo = analogNo;
             calSetup.AnalogNo = (byte)analogNo;
             // The name comes from the imported data here, while GaugeCalibrateOpen takes it from
             // lblAnalogSource.
-            calSetup.AnalogName = GlobalClass.analogData[anNo].analogName;
-            calSetup.PortStbd = GlobalClass.analogData[anNo].portStbd;
-            calSetup.GaugeVolt1 = GlobalClass.analogData[anNo].Gauge1Volts;
-            calSetup.GaugeDisplay1 = GlobalClass.analogData[anNo].Display1Volts;
-            calSetup.GaugeVolt2 = GlobalClass.analogData[anNo].Gauge2Volts;
-            calSetup.GaugeDisplay2 = GlobalClass.analogData[anNo].Display2Volts;
+            calSetup.AnalogName = GlobalClass.analogData[analogNo].analogName;
+            calSetup.PortStbd = GlobalClass.analogData[analogNo].portStbd;
+            calSetup.GaugeVolt1 = GlobalClass.analogData[analogNo].Gauge1Volts;
+            calSetup.GaugeDisplay1 = GlobalClass.analogData[analogNo].Display1Volts;
+            calSetup.GaugeVolt2 = GlobalClass.analogData[analogNo].Gauge2Volts;
+            calSetup.GaugeDisplay2 = GlobalClass.analogData[analogNo].Display2Volts;
             calSetup.SetupFormSet();
             calSetup.Show();
         }
