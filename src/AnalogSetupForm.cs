@@ -1493,8 +1493,7 @@ namespace GarvoLor
             if (g.Length < 2) g = "0" + g;
             string b = Convert.ToString(c.B, 16);
             if (b.Length < 2) b = "0" + b;
-            string text = "#" + r + g + b;
-            return text;
+            return "#" + r + g + b;
 
         }
 
@@ -2016,15 +2015,12 @@ namespace GarvoLor
 
 
             // SelectedIndex is -1 when nothing is chosen, which sends the Gray hex string.
-            int lColor = cbxA_LowColor.SelectedIndex;
-            lcolor = ColorToHexString(GetColorFromIndex(lColor));
+            lcolor = ColorToHexString(GetColorFromIndex(cbxA_LowColor.SelectedIndex));
 
-            int mColor = cbxA_MidColor.SelectedIndex;
-            mcolor = ColorToHexString(GetColorFromIndex(mColor));
+            mcolor = ColorToHexString(GetColorFromIndex(cbxA_MidColor.SelectedIndex));
 
 
-            int hColor = cbxA_HighColor.SelectedIndex;
-            hcolor = ColorToHexString(GetColorFromIndex(hColor));
+            hcolor = ColorToHexString(GetColorFromIndex(cbxA_HighColor.SelectedIndex));
 
 
             Majors    =  noMajors;
@@ -2441,11 +2437,10 @@ namespace GarvoLor
         private void GaugeCalibrateOpen()
         {
             calSetup = new GaugeCalibrating(); // clear the calSetup here
-            int anNo = analogNo;
             // The cast to byte is unchecked, so an analogNo of 256 would become 0.
             calSetup.AnalogNo = (byte)analogNo;
             calSetup.AnalogName = lblAnalogSource.Text;
-            calSetup.PortStbd = GlobalClass.analogData[anNo].portStbd;
+            calSetup.PortStbd = GlobalClass.analogData[analogNo].portStbd;
             // These conversions use the current culture and throw FormatException on an empty or
             // non-numeric box before the calibration dialog is shown.
             calSetup.GaugeVolt1 = Convert.ToSingle(tbxVolt1.Text);
@@ -2459,16 +2454,15 @@ namespace GarvoLor
         private void OpenMD33CalValues()
         {
             calSetup = new GaugeCalibrating(); // clear the calSetup here
-            int anNo = analogNo;
             calSetup.AnalogNo = (byte)analogNo;
             // The name comes from the imported data here, while GaugeCalibrateOpen takes it from
             // lblAnalogSource.
-            calSetup.AnalogName = GlobalClass.analogData[anNo].analogName;
-            calSetup.PortStbd = GlobalClass.analogData[anNo].portStbd;
-            calSetup.GaugeVolt1 = GlobalClass.analogData[anNo].Gauge1Volts;
-            calSetup.GaugeDisplay1 = GlobalClass.analogData[anNo].Display1Volts;
-            calSetup.GaugeVolt2 = GlobalClass.analogData[anNo].Gauge2Volts;
-            calSetup.GaugeDisplay2 = GlobalClass.analogData[anNo].Display2Volts;
+            calSetup.AnalogName = GlobalClass.analogData[analogNo].analogName;
+            calSetup.PortStbd = GlobalClass.analogData[analogNo].portStbd;
+            calSetup.GaugeVolt1 = GlobalClass.analogData[analogNo].Gauge1Volts;
+            calSetup.GaugeDisplay1 = GlobalClass.analogData[analogNo].Display1Volts;
+            calSetup.GaugeVolt2 = GlobalClass.analogData[analogNo].Gauge2Volts;
+            calSetup.GaugeDisplay2 = GlobalClass.analogData[analogNo].Display2Volts;
             calSetup.SetupFormSet();
             calSetup.Show();
         }
