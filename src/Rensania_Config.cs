@@ -1802,14 +1802,14 @@ namespace GarvoLor
             GlobalClass.rpmSetting[r].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
             Form1.globalRef.rpmCtrl[r].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
             GlobalClass.rpmSetting[r].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
             Form1.globalRef.rpmCtrl[r].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
             // MaxValue is parsed as Int32, so a stored fraction throws FormatException.
             GlobalClass.rpmSetting[r].MaxValue = Convert.ToInt32(rpmSettings[4]);
-            Form1.globalRef.rpmCtrl[r].MaxValue = (float)Convert.ToInt32(rpmSettings[4]);
+            Form1.globalRef.rpmCtrl[r].MaxValue = Convert.ToInt32(rpmSettings[4]);
             // Divisions as RPMConfigSet derives them: one per unit up to 10, else one per two.
             Form1.globalRef.rpmCtrl[r].NoOfDivisions = GlobalClass.rpmSetting[r].MaxValue <= 10 ? GlobalClass.rpmSetting[r].MaxValue : GlobalClass.rpmSetting[r].MaxValue / 2;
             GlobalClass.rpmSetting[r].dialLowColor = HexStringToColor(rpmSettings[5]);
@@ -1859,11 +1859,11 @@ namespace GarvoLor
             GlobalClass.gaugeSet[g].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
             Form1.globalRef.gaugeCtl[g].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
             Form1.globalRef.gaugeCtl[g].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].MaxValue = Convert.ToInt32(gaugeSettings[9]);
             Form1.globalRef.gaugeCtl[g].Maximum =
                 Convert.ToDouble(CheckCountryCode(gaugeSettings[9]), Form1.globalRef.nfi);
@@ -1912,13 +1912,13 @@ namespace GarvoLor
             }
 
             GlobalClass.gaugeSet[g].Gauge1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[13]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[13]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Display1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[14]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[14]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Gauge2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[15]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[15]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Display2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[16]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[16]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].N2KData =
                 (Convert.ToBoolean(gaugeSettings[17]));
             GlobalClass.gaugeSet[g].N2KDataIndex = Convert.ToInt32(gaugeSettings[18]);
@@ -1948,18 +1948,18 @@ namespace GarvoLor
             Form1.globalRef.dialCtl[d].NoOfSubDivisions = Convert.ToInt32(dialSettings[5]);
             GlobalClass.dialSet[d].MinValue = Convert.ToInt32(dialSettings[6]);
             Form1.globalRef.dialCtl[d].MinValue =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[6]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[6]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
             Form1.globalRef.dialCtl[d].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
             Form1.globalRef.dialCtl[d].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].MaxValue = Convert.ToInt32(dialSettings[9]);
             Form1.globalRef.dialCtl[d].MaxValue =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[9]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[9]), Form1.globalRef.nfi);
             string strLowColor = dialSettings[10];
             switch (strLowColor)
             {
@@ -1997,13 +1997,13 @@ namespace GarvoLor
                     }
             }
             GlobalClass.dialSet[d].Gauge1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[13]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[13]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Display1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[14]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[14]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Gauge2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[15]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[15]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Display2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[16]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[16]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].N2KData =
                 (Convert.ToBoolean(dialSettings[17]));
             bool yes = Convert.ToBoolean(dialSettings[17]);
