@@ -1752,8 +1752,7 @@ namespace GarvoLor
         private static void ParseAlarms(string str, int a)
         {
             AlarmNumber = a;
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             alarmSettings = listInput;
             int instAlarmNo;
             string alarm;
@@ -1791,8 +1790,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseRPM(string str, int r)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             rpmSettings = listInput;
             GlobalClass.rpmSetting[r].Side = Convert.ToChar(rpmSettings[0]);
             GlobalClass.rpmSetting[r].DialOn = Convert.ToBoolean(rpmSettings[1]);
@@ -1833,8 +1831,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseGauges(string str, int g)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             gaugeSettings = listInput;
             GlobalClass.gaugeSet[GaugeNumbers].gaugeON = Convert.ToBoolean(gaugeSettings[1]);
             Form1.globalRef.gaugeON[GaugeNumbers] = Convert.ToBoolean(gaugeSettings[1]);
@@ -1931,8 +1928,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseDials(string str, int d)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             dialSettings = listInput;
             GlobalClass.dialSet[d].gaugeON = Convert.ToBoolean(dialSettings[1]);
             Form1.globalRef.dialON[d] = Convert.ToBoolean(dialSettings[1]);
@@ -2024,8 +2020,7 @@ namespace GarvoLor
         private static void ParsePanes(string str, int p)
         {
             PanesNumber = p;
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             paneSettings = listInput;
             int instPanesNo;
             instPanesNo = Convert.ToInt32(paneSettings[0]);
@@ -2062,13 +2057,11 @@ namespace GarvoLor
         /// </summary>
         private static void ParseCOMportSet(string str)
         {
-            string strInput;
             string[] listInput;
             string[] str1 = new string[2];
 
             // split the line into the COM port name and the baud rate
-            strInput = str;
-            listInput = strInput.Split(',');
+            listInput = str.Split(',');
             str1 = listInput;
             Form1.globalRef.savedCOMPort = str1[0];
             Form1.globalRef.currentCOMPortselected = str1[0];
@@ -2084,8 +2077,7 @@ namespace GarvoLor
         {
             string[] str1 = new string[6];
 
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             str1 = listInput;
             GlobalClass.timeFormat = str1[0];
             GlobalClass.FormattedLAT = Convert.ToBoolean(str1[1]);
@@ -2103,8 +2095,7 @@ namespace GarvoLor
         {
             string[] str1 = new string[5];
 
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             str1 = listInput;
             GlobalClass.savedINBaudRate = str1[0];
             GlobalClass.currentINBaudRate = str1[0];
@@ -2123,12 +2114,10 @@ namespace GarvoLor
         /// </summary>
         private static void ParseAnalogData(string str, int a)
         {
-            string strInput;
             string[] listInput;
             string[] str1 = new string[10];
 
-            strInput = str;
-            listInput = strInput.Split(',');
+            listInput = str.Split(',');
             str1 = listInput;
             // Int16 fields: a value outside -32768 to 32767 throws OverflowException, and a
             // non-numeric one throws FormatException.
@@ -2158,8 +2147,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseFuelData(string str, int f)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             fuelSettings = listInput;
             if (f == 0)               // Port tank
             {
@@ -2213,38 +2201,32 @@ namespace GarvoLor
         // Converts the decimal separator of a stored value to the one of the current locale
         public static string CheckCountryCode(string dataValue)
         {
-            string strValue;
-            string strConverted;
             // Only decimalMark "," selects comma mode; any other value, null included, turns
             // commas into points. A separator at index 0 is left alone. Every occurrence is
             // replaced. Worked, with decimalMark ",": "12.5" becomes "12,5", ".5" stays ".5", and
             // "1.2.3" becomes "1,2,3".
             if (decimalMark == ",")
             {
-                strValue = dataValue;
-                int pointIndex = strValue.IndexOf('.');
+                int pointIndex = dataValue.IndexOf('.');
                 if (pointIndex < 1)
                 {
-                    return strValue;
+                    return dataValue;
                 }
                 else
                 {
-                    strConverted = strValue.Replace(".", ",");
-                    return strConverted;
+                    return dataValue.Replace(".", ",");
                 }
             }
             else
             {
-                strValue = dataValue;
-                int commaIndex = strValue.IndexOf(',');
+                int commaIndex = dataValue.IndexOf(',');
                 if (commaIndex < 1)
                 {
-                    return strValue;
+                    return dataValue;
                 }
                 else
                 {
-                    strConverted = strValue.Replace(",", ".");
-                    return strConverted;
+                    return dataValue.Replace(",", ".");
                 }
             }
         }
@@ -2254,9 +2236,7 @@ namespace GarvoLor
 
         private static int GetDividerIndex(string search)
         {
-            string typeLookup = search;
-
-            switch (typeLookup)
+            switch (search)
             {
                 case "1":
                     return 0;
