@@ -170,7 +170,7 @@ namespace GarvoLor
             COMportGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the COMportGroup settings
-            string type, comType;
+            string comType;
             // The whole file is buffered in newCOMgroup, and this block closes the reader before
             // the writer below truncates the same path. Writing while the reader is still open
             // would hit the file in use.
@@ -181,7 +181,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         comType = str[0];
@@ -402,7 +401,6 @@ namespace GarvoLor
                 paneSettings[10] = GlobalClass.pCset[i].ehrSerialSet.ToString();
                 
                 StringBuilder data = new StringBuilder();
-                StringBuilder line = new StringBuilder();
                 for (int s = 0; s < 11; s++ )
                     data.Append(paneSettings[s] + ",");
                 paneGroup.Append(data.ToString() + "\r\n");
@@ -565,7 +563,7 @@ namespace GarvoLor
             OptionsGroupFound = false;
             string strGroup; 
             string[] listInput; // create a list to store the OptionsGroup settings
-            string type, optionsType;
+            string optionsType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -573,7 +571,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         optionsType = str[0];
@@ -661,7 +658,7 @@ namespace GarvoLor
             AlarmGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the AlarmGroup settings
-            string type, alarmType;
+            string alarmType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -669,7 +666,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         alarmType = str[0];
@@ -757,7 +753,7 @@ namespace GarvoLor
             RPMGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the RPM Settings group settings
-            string type, rpmType;
+            string rpmType;
             int r0Sar1AlarmNo;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
@@ -766,7 +762,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         rpmType = str[0];
@@ -863,7 +858,7 @@ namespace GarvoLor
             DialGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Dial group settings
-            string type, dialType;
+            string dialType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -871,7 +866,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         dialType = str[0];
@@ -1157,7 +1151,7 @@ namespace GarvoLor
             AnalogGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Analog Calibration Group settings
-            string type, calType;
+            string calType;
             // Reads and rewrites MD33CalDataFile under the same read-then-write rule as
             // SaveCOMPort.
             using (StreamReader sr = new StreamReader(MD33CalDataFile))
@@ -1167,7 +1161,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         calType = str[0];
@@ -1258,7 +1251,7 @@ namespace GarvoLor
             FuelGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Fuel Data  settings
-            string type, fuelType;
+            string fuelType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -1266,7 +1259,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         fuelType = str[0];
@@ -1346,7 +1338,7 @@ namespace GarvoLor
             DisplayGroupFound = false; // start this as false, turns to true when find the Display group
             string strGroup; // data line build string
             string[] listInput; // create a list to store the Display group settings
-            string type, CommType;
+            string CommType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -1354,7 +1346,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         CommType = str[0];
