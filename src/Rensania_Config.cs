@@ -754,7 +754,7 @@ namespace GarvoLor
             string strGroup;
             string[] listInput; // create a list to store the RPM Settings group settings
             string rpmType;
-            int r0Sar1AlarmNo;
+            int rpmNo;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -779,11 +779,11 @@ namespace GarvoLor
                                 // find the gauge number that is to be updated    
                                 // once we get to the setting line of the specific RPM gauge
                                 // record the updated RPM gauge setting in the gauge group
-                                if (rpmType == "P") r0Sar1AlarmNo = 0; else r0Sar1AlarmNo = 1;
+                                if (rpmType == "P") rpmNo = 0; else rpmNo = 1;
                                 // Any first field other than "P" counts as row 1. For r = 1, the
                                 // first non-"P" line after the header is replaced. For r = 0, the
                                 // first line starting with "P" is replaced.
-                                if (r0Sar1AlarmNo == r)
+                                if (rpmNo == r)
                                 {
                                     strGroup = strUpdatedRPM + "\r\n";
                                     newRPMDialGroup.Append(strGroup);
