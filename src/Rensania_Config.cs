@@ -170,7 +170,7 @@ namespace GarvoLor
             COMportGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the COMportGroup settings
-            string type, comType;
+            string comType;
             // The whole file is buffered in newCOMgroup, and this block closes the reader before
             // the writer below truncates the same path. Writing while the reader is still open
             // would hit the file in use.
@@ -181,7 +181,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         comType = str[0];
@@ -402,7 +401,6 @@ namespace GarvoLor
                 paneSettings[10] = GlobalClass.pCset[i].ehrSerialSet.ToString();
                 
                 StringBuilder data = new StringBuilder();
-                StringBuilder line = new StringBuilder();
                 for (int s = 0; s < 11; s++ )
                     data.Append(paneSettings[s] + ",");
                 paneGroup.Append(data.ToString() + "\r\n");
@@ -565,7 +563,7 @@ namespace GarvoLor
             OptionsGroupFound = false;
             string strGroup; 
             string[] listInput; // create a list to store the OptionsGroup settings
-            string type, optionsType;
+            string optionsType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -573,7 +571,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         optionsType = str[0];
@@ -661,7 +658,7 @@ namespace GarvoLor
             AlarmGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the AlarmGroup settings
-            string type, alarmType;
+            string alarmType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -669,7 +666,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         alarmType = str[0];
@@ -757,8 +753,8 @@ namespace GarvoLor
             RPMGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the RPM Settings group settings
-            string type, rpmType;
-            int r0Sar1AlarmNo;
+            string rpmType;
+            int rpmNo;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -766,7 +762,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         rpmType = str[0];
@@ -784,11 +779,11 @@ namespace GarvoLor
                                 // find the gauge number that is to be updated    
                                 // once we get to the setting line of the specific RPM gauge
                                 // record the updated RPM gauge setting in the gauge group
-                                if (rpmType == "P") r0Sar1AlarmNo = 0; else r0Sar1AlarmNo = 1;
+                                if (rpmType == "P") rpmNo = 0; else rpmNo = 1;
                                 // Any first field other than "P" counts as row 1. For r = 1, the
                                 // first non-"P" line after the header is replaced. For r = 0, the
                                 // first line starting with "P" is replaced.
-                                if (r0Sar1AlarmNo == r)
+                                if (rpmNo == r)
                                 {
                                     strGroup = strUpdatedRPM + "\r\n";
                                     newRPMDialGroup.Append(strGroup);
@@ -863,7 +858,7 @@ namespace GarvoLor
             DialGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Dial group settings
-            string type, dialType;
+            string dialType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -871,7 +866,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         dialType = str[0];
@@ -1157,7 +1151,7 @@ namespace GarvoLor
             AnalogGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Analog Calibration Group settings
-            string type, calType;
+            string calType;
             // Reads and rewrites MD33CalDataFile under the same read-then-write rule as
             // SaveCOMPort.
             using (StreamReader sr = new StreamReader(MD33CalDataFile))
@@ -1167,7 +1161,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         calType = str[0];
@@ -1258,7 +1251,7 @@ namespace GarvoLor
             FuelGroupFound = false;
             string strGroup;
             string[] listInput; // create a list to store the Fuel Data  settings
-            string type, fuelType;
+            string fuelType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -1266,7 +1259,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         fuelType = str[0];
@@ -1346,7 +1338,7 @@ namespace GarvoLor
             DisplayGroupFound = false; // start this as false, turns to true when find the Display group
             string strGroup; // data line build string
             string[] listInput; // create a list to store the Display group settings
-            string type, CommType;
+            string CommType;
             using (StreamReader sr = new StreamReader(DefaultConfigFilename))
             {
                 while ((strGroup = sr.ReadLine()) != null)
@@ -1354,7 +1346,6 @@ namespace GarvoLor
                     strGroup = strGroup.Trim();
                     if (strGroup.Length > 0)
                     {
-                        type = strGroup.Substring(0, 1);
                         listInput = strGroup.Split(',');
                         str = listInput;
                         CommType = str[0];
@@ -1752,8 +1743,7 @@ namespace GarvoLor
         private static void ParseAlarms(string str, int a)
         {
             AlarmNumber = a;
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             alarmSettings = listInput;
             int instAlarmNo;
             string alarm;
@@ -1791,8 +1781,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseRPM(string str, int r)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             rpmSettings = listInput;
             GlobalClass.rpmSetting[r].Side = Convert.ToChar(rpmSettings[0]);
             GlobalClass.rpmSetting[r].DialOn = Convert.ToBoolean(rpmSettings[1]);
@@ -1802,14 +1791,14 @@ namespace GarvoLor
             GlobalClass.rpmSetting[r].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
             Form1.globalRef.rpmCtrl[r].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(rpmSettings[2]), Form1.globalRef.nfi);
             GlobalClass.rpmSetting[r].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
             Form1.globalRef.rpmCtrl[r].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(rpmSettings[3]), Form1.globalRef.nfi);
             // MaxValue is parsed as Int32, so a stored fraction throws FormatException.
             GlobalClass.rpmSetting[r].MaxValue = Convert.ToInt32(rpmSettings[4]);
-            Form1.globalRef.rpmCtrl[r].MaxValue = (float)Convert.ToInt32(rpmSettings[4]);
+            Form1.globalRef.rpmCtrl[r].MaxValue = Convert.ToInt32(rpmSettings[4]);
             // Divisions as RPMConfigSet derives them: one per unit up to 10, else one per two.
             Form1.globalRef.rpmCtrl[r].NoOfDivisions = GlobalClass.rpmSetting[r].MaxValue <= 10 ? GlobalClass.rpmSetting[r].MaxValue : GlobalClass.rpmSetting[r].MaxValue / 2;
             GlobalClass.rpmSetting[r].dialLowColor = HexStringToColor(rpmSettings[5]);
@@ -1833,8 +1822,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseGauges(string str, int g)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             gaugeSettings = listInput;
             GlobalClass.gaugeSet[GaugeNumbers].gaugeON = Convert.ToBoolean(gaugeSettings[1]);
             Form1.globalRef.gaugeON[GaugeNumbers] = Convert.ToBoolean(gaugeSettings[1]);
@@ -1859,11 +1847,11 @@ namespace GarvoLor
             GlobalClass.gaugeSet[g].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
             Form1.globalRef.gaugeCtl[g].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[7]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
             Form1.globalRef.gaugeCtl[g].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[8]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].MaxValue = Convert.ToInt32(gaugeSettings[9]);
             Form1.globalRef.gaugeCtl[g].Maximum =
                 Convert.ToDouble(CheckCountryCode(gaugeSettings[9]), Form1.globalRef.nfi);
@@ -1912,13 +1900,13 @@ namespace GarvoLor
             }
 
             GlobalClass.gaugeSet[g].Gauge1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[13]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[13]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Display1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[14]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[14]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Gauge2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[15]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[15]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].Display2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(gaugeSettings[16]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(gaugeSettings[16]), Form1.globalRef.nfi);
             GlobalClass.gaugeSet[g].N2KData =
                 (Convert.ToBoolean(gaugeSettings[17]));
             GlobalClass.gaugeSet[g].N2KDataIndex = Convert.ToInt32(gaugeSettings[18]);
@@ -1931,8 +1919,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseDials(string str, int d)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             dialSettings = listInput;
             GlobalClass.dialSet[d].gaugeON = Convert.ToBoolean(dialSettings[1]);
             Form1.globalRef.dialON[d] = Convert.ToBoolean(dialSettings[1]);
@@ -1948,18 +1935,18 @@ namespace GarvoLor
             Form1.globalRef.dialCtl[d].NoOfSubDivisions = Convert.ToInt32(dialSettings[5]);
             GlobalClass.dialSet[d].MinValue = Convert.ToInt32(dialSettings[6]);
             Form1.globalRef.dialCtl[d].MinValue =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[6]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[6]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].LowToMidCross =
                 Convert.ToDecimal(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
             Form1.globalRef.dialCtl[d].LowCross =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[7]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].MidToHigh =
                 Convert.ToDecimal(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
             Form1.globalRef.dialCtl[d].HiCross =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[8]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].MaxValue = Convert.ToInt32(dialSettings[9]);
             Form1.globalRef.dialCtl[d].MaxValue =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[9]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[9]), Form1.globalRef.nfi);
             string strLowColor = dialSettings[10];
             switch (strLowColor)
             {
@@ -1997,13 +1984,13 @@ namespace GarvoLor
                     }
             }
             GlobalClass.dialSet[d].Gauge1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[13]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[13]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Display1Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[14]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[14]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Gauge2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[15]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[15]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].Display2Volts =
-                (float)Convert.ToSingle(CheckCountryCode(dialSettings[16]), Form1.globalRef.nfi);
+                Convert.ToSingle(CheckCountryCode(dialSettings[16]), Form1.globalRef.nfi);
             GlobalClass.dialSet[d].N2KData =
                 (Convert.ToBoolean(dialSettings[17]));
             bool yes = Convert.ToBoolean(dialSettings[17]);
@@ -2024,8 +2011,7 @@ namespace GarvoLor
         private static void ParsePanes(string str, int p)
         {
             PanesNumber = p;
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             paneSettings = listInput;
             int instPanesNo;
             instPanesNo = Convert.ToInt32(paneSettings[0]);
@@ -2062,13 +2048,11 @@ namespace GarvoLor
         /// </summary>
         private static void ParseCOMportSet(string str)
         {
-            string strInput;
             string[] listInput;
             string[] str1 = new string[2];
 
             // split the line into the COM port name and the baud rate
-            strInput = str;
-            listInput = strInput.Split(',');
+            listInput = str.Split(',');
             str1 = listInput;
             Form1.globalRef.savedCOMPort = str1[0];
             Form1.globalRef.currentCOMPortselected = str1[0];
@@ -2084,8 +2068,7 @@ namespace GarvoLor
         {
             string[] str1 = new string[6];
 
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             str1 = listInput;
             GlobalClass.timeFormat = str1[0];
             GlobalClass.FormattedLAT = Convert.ToBoolean(str1[1]);
@@ -2103,8 +2086,7 @@ namespace GarvoLor
         {
             string[] str1 = new string[5];
 
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             str1 = listInput;
             GlobalClass.savedINBaudRate = str1[0];
             GlobalClass.currentINBaudRate = str1[0];
@@ -2123,12 +2105,10 @@ namespace GarvoLor
         /// </summary>
         private static void ParseAnalogData(string str, int a)
         {
-            string strInput;
             string[] listInput;
             string[] str1 = new string[10];
 
-            strInput = str;
-            listInput = strInput.Split(',');
+            listInput = str.Split(',');
             str1 = listInput;
             // Int16 fields: a value outside -32768 to 32767 throws OverflowException, and a
             // non-numeric one throws FormatException.
@@ -2158,8 +2138,7 @@ namespace GarvoLor
         /// </summary>
         private static void ParseFuelData(string str, int f)
         {
-            string strInput = str;
-            string[] listInput = strInput.Split(',');
+            string[] listInput = str.Split(',');
             fuelSettings = listInput;
             if (f == 0)               // Port tank
             {
@@ -2213,38 +2192,32 @@ namespace GarvoLor
         // Converts the decimal separator of a stored value to the one of the current locale
         public static string CheckCountryCode(string dataValue)
         {
-            string strValue;
-            string strConverted;
             // Only decimalMark "," selects comma mode; any other value, null included, turns
             // commas into points. A separator at index 0 is left alone. Every occurrence is
             // replaced. Worked, with decimalMark ",": "12.5" becomes "12,5", ".5" stays ".5", and
             // "1.2.3" becomes "1,2,3".
             if (decimalMark == ",")
             {
-                strValue = dataValue;
-                int pointIndex = strValue.IndexOf('.');
+                int pointIndex = dataValue.IndexOf('.');
                 if (pointIndex < 1)
                 {
-                    return strValue;
+                    return dataValue;
                 }
                 else
                 {
-                    strConverted = strValue.Replace(".", ",");
-                    return strConverted;
+                    return dataValue.Replace(".", ",");
                 }
             }
             else
             {
-                strValue = dataValue;
-                int commaIndex = strValue.IndexOf(',');
+                int commaIndex = dataValue.IndexOf(',');
                 if (commaIndex < 1)
                 {
-                    return strValue;
+                    return dataValue;
                 }
                 else
                 {
-                    strConverted = strValue.Replace(",", ".");
-                    return strConverted;
+                    return dataValue.Replace(",", ".");
                 }
             }
         }
@@ -2254,9 +2227,7 @@ namespace GarvoLor
 
         private static int GetDividerIndex(string search)
         {
-            string typeLookup = search;
-
-            switch (typeLookup)
+            switch (search)
             {
                 case "1":
                     return 0;
