@@ -1394,19 +1394,16 @@ namespace GarvoLor
         /// </summary>
         public string InvertText(string sst)
         {
-            string iv0 = sst;
             // Convert.ToSingle reads the text with nfi, as the check methods do, and the result is
             // written with it. It throws FormatException on text it cannot read.
-            double sign = Convert.ToSingle(iv0, nfi);
+            double sign = Convert.ToSingle(sst, nfi);
             if (sign > 0)
             {
-                string iv1 = "-" + iv0;
-                return (iv1);
+                return ("-" + sst);
             }
             if (sign < 0)
             {
-                string iv1 = ((float)Math.Abs(sign)).ToString(nfi);
-                return (iv1);
+                return ((float)Math.Abs(sign)).ToString(nfi);
             }
             return ("0");
         }
@@ -1830,7 +1827,7 @@ namespace GarvoLor
         private bool IsValueLessThanFullScale(string testVolts)
         {
             float result;
-            result = (float)Convert.ToSingle(testVolts);
+            result = Convert.ToSingle(testVolts);
             return (true);
         }
 
