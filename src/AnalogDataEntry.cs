@@ -709,24 +709,19 @@ namespace GarvoLor
         {
             int cbxUnitIndexChanged = cbxUnits.SelectedIndex;
             unitsIndex = cbxUnitIndexChanged;  //save the new index
-            int fIndex = fieldIndex;
-            float gConv;
-            switch (fIndex)
+            switch (fieldIndex)
             {
                 case 0: // Turbo Boost
                     switch (analogName)
                     {
                         case "A1":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A2":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A3":
-                            gConv = 10.0f;
-                            fact_conv = gConv;
+                            fact_conv = 10.0f;
                             break;
                         case "A4":
                             // For A4, units index 1 turns capacity on and opens the fuel capacity
@@ -735,13 +730,11 @@ namespace GarvoLor
                             switch (cbxUnitIndexChanged)
                             {
                                 case 0: // FuelLvl w/o Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = false;
                                     break;
                                 case 1: // FuelLvl w/Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = true;
                                     if (analogNo == 3)                                    {
                                         CANSetupUtility.globalRef.fuelCapSettingOpen("Port");
@@ -754,34 +747,27 @@ namespace GarvoLor
                             }
                             break;
                         case "A5":
-                            gConv = 1f;
-                            fact_conv = gConv;
+                            fact_conv = 1f;
                             break;
                     }
                     break;
                 case 1: // Oil Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 2: // Oil Temp
-                    gConv = 10.0f;
-                    fact_conv = gConv;
+                    fact_conv = 10.0f;
                     break;
                 case 3: // Engine Temp
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 4: // Battery Voltage
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 5: // Coolant Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 6: // Fuel Press
-                    gConv = 6.894f;
-                    fact_conv = gConv;
+                    fact_conv = 6.894f;
                     break;
                 case 7: // None
                     break;
@@ -819,35 +805,29 @@ namespace GarvoLor
         {
             int fIndex = cbxField.SelectedIndex;
             int cbxUnitIndexChanged = cbxUnits.SelectedIndex;
-            float gConv;
             switch (fIndex)
             {
                 case 0: // Turbo Boost
                     switch (analogName)
                     {
                         case "A1":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A2":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A3":
-                            gConv = 10.0f;
-                            fact_conv = gConv;
+                            fact_conv = 10.0f;
                             break;
                         case "A4":
                             switch (cbxUnitIndexChanged)
                             {
                                 case 0: // FuelLvl w/o Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = false;
                                     break;
                                 case 1: // FuelLvl w/Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = true;
                                     if (analogNo == 3)
                                     {
@@ -861,34 +841,27 @@ namespace GarvoLor
                             }
                             break;
                         case "A5":
-                            gConv = 1f;
-                            fact_conv = gConv;
+                            fact_conv = 1f;
                             break;
                     }
                     break;
                 case 1: // Oil Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 2: // Oil Temp
-                    gConv = 10.0f;
-                    fact_conv = gConv;
+                    fact_conv = 10.0f;
                     break;
                 case 3: // Engine Temp
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 4: // Battery Voltage
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 5: // Coolant Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 6: // Fuel Press
-                    gConv = 6.894f;
-                    fact_conv = gConv;
+                    fact_conv = 6.894f;
                     break;
                 case 7: // None
                     break;
