@@ -1335,8 +1335,7 @@ namespace GarvoLor
             int iLen = tbxValue1.Text.Length;
             if (iLen > 0)
             {
-                string ivv1 = tbxValue1.Text;
-                tbxValue1.Text = InvertText(ivv1);
+                tbxValue1.Text = InvertText(tbxValue1.Text);
             }
             else
             {
@@ -1350,8 +1349,7 @@ namespace GarvoLor
             int iLen = tbxValue2.Text.Length;
             if (iLen > 0)
             {
-                string ivv2 = tbxValue2.Text;
-                tbxValue2.Text = InvertText(ivv2);
+                tbxValue2.Text = InvertText(tbxValue2.Text);
             }
             else
             {
@@ -1455,16 +1453,12 @@ namespace GarvoLor
                 switch (cbxUnits.SelectedIndex)
                 {
                     case 0:
-                        float newv1 = gaugeDisplay1 + 273;
-                        dValue1 = newv1;
-                        float newv2 = gaugeDisplay2 + 273;
-                        dValue2 = newv2;
+                        dValue1 = gaugeDisplay1 + 273;
+                        dValue2 = gaugeDisplay2 + 273;
                         break;
                     case 1:
-                        float newVal = 0.555f * gaugeDisplay1 + 255;
-                        dValue1 = newVal;
-                        float newVal2 = 0.555f * gaugeDisplay2 + 255;
-                        dValue2 = newVal2;
+                        dValue1 = 0.555f * gaugeDisplay1 + 255;
+                        dValue2 = 0.555f * gaugeDisplay2 + 255;
                         break;
                 }
             }
@@ -1473,16 +1467,12 @@ namespace GarvoLor
                 switch (cbxUnits.SelectedIndex)
                 {
                     case 0:
-                        float newv1 = gaugeDisplay1 + 273;
-                        dValue1 = newv1;
-                        float newv2 = gaugeDisplay2 + 273;
-                        dValue2 = newv2;
+                        dValue1 = gaugeDisplay1 + 273;
+                        dValue2 = gaugeDisplay2 + 273;
                         break;
                     case 1:
-                        float newVal = 0.555f * gaugeDisplay1 + 255;
-                        dValue1 = newVal;
-                        float newVal2 = 0.555f * gaugeDisplay2 + 255;
-                        dValue2 = newVal2;
+                        dValue1 = 0.555f * gaugeDisplay1 + 255;
+                        dValue2 = 0.555f * gaugeDisplay2 + 255;
                         break;
                 }
             }
@@ -1521,8 +1511,7 @@ namespace GarvoLor
             sb.Append("Starting 0 Control Bit:" + multx.ToString());
             // The offset uses the same fact_conv as the multiplier, so the two stay in the same
             // scale. Example: -12.5 × 68.94 = -861.75.
-            float ffs = interval * fact_conv;
-            offset = ffs;
+            offset = interval * fact_conv;
             // Convert.ToInt16 rounds to the nearest integer, and halves go to the even neighbour
             // (2.5 becomes 2, 3.5 becomes 4). It throws OverflowException outside -32768..32767,
             // so a very steep slope times fact_conv stops the calculation here.
