@@ -709,24 +709,19 @@ namespace GarvoLor
         {
             int cbxUnitIndexChanged = cbxUnits.SelectedIndex;
             unitsIndex = cbxUnitIndexChanged;  //save the new index
-            int fIndex = fieldIndex;
-            float gConv;
-            switch (fIndex)
+            switch (fieldIndex)
             {
                 case 0: // Turbo Boost
                     switch (analogName)
                     {
                         case "A1":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A2":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A3":
-                            gConv = 10.0f;
-                            fact_conv = gConv;
+                            fact_conv = 10.0f;
                             break;
                         case "A4":
                             // For A4, units index 1 turns capacity on and opens the fuel capacity
@@ -735,13 +730,11 @@ namespace GarvoLor
                             switch (cbxUnitIndexChanged)
                             {
                                 case 0: // FuelLvl w/o Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = false;
                                     break;
                                 case 1: // FuelLvl w/Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = true;
                                     if (analogNo == 3)                                    {
                                         CANSetupUtility.globalRef.fuelCapSettingOpen("Port");
@@ -754,34 +747,27 @@ namespace GarvoLor
                             }
                             break;
                         case "A5":
-                            gConv = 1f;
-                            fact_conv = gConv;
+                            fact_conv = 1f;
                             break;
                     }
                     break;
                 case 1: // Oil Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 2: // Oil Temp
-                    gConv = 10.0f;
-                    fact_conv = gConv;
+                    fact_conv = 10.0f;
                     break;
                 case 3: // Engine Temp
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 4: // Battery Voltage
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 5: // Coolant Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 6: // Fuel Press
-                    gConv = 6.894f;
-                    fact_conv = gConv;
+                    fact_conv = 6.894f;
                     break;
                 case 7: // None
                     break;
@@ -819,35 +805,29 @@ namespace GarvoLor
         {
             int fIndex = cbxField.SelectedIndex;
             int cbxUnitIndexChanged = cbxUnits.SelectedIndex;
-            float gConv;
             switch (fIndex)
             {
                 case 0: // Turbo Boost
                     switch (analogName)
                     {
                         case "A1":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A2":
-                            gConv = 68.94f;
-                            fact_conv = gConv;
+                            fact_conv = 68.94f;
                             break;
                         case "A3":
-                            gConv = 10.0f;
-                            fact_conv = gConv;
+                            fact_conv = 10.0f;
                             break;
                         case "A4":
                             switch (cbxUnitIndexChanged)
                             {
                                 case 0: // FuelLvl w/o Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = false;
                                     break;
                                 case 1: // FuelLvl w/Capacity
-                                    gConv = 256f;
-                                    fact_conv = gConv;
+                                    fact_conv = 256f;
                                     fuelCapOn = true;
                                     if (analogNo == 3)
                                     {
@@ -861,34 +841,27 @@ namespace GarvoLor
                             }
                             break;
                         case "A5":
-                            gConv = 1f;
-                            fact_conv = gConv;
+                            fact_conv = 1f;
                             break;
                     }
                     break;
                 case 1: // Oil Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 2: // Oil Temp
-                    gConv = 10.0f;
-                    fact_conv = gConv;
+                    fact_conv = 10.0f;
                     break;
                 case 3: // Engine Temp
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 4: // Battery Voltage
-                    gConv = 100.0f;
-                    fact_conv = gConv;
+                    fact_conv = 100.0f;
                     break;
                 case 5: // Coolant Press
-                    gConv = 68.94f;
-                    fact_conv = gConv;
+                    fact_conv = 68.94f;
                     break;
                 case 6: // Fuel Press
-                    gConv = 6.894f;
-                    fact_conv = gConv;
+                    fact_conv = 6.894f;
                     break;
                 case 7: // None
                     break;
@@ -1362,8 +1335,7 @@ namespace GarvoLor
             int iLen = tbxValue1.Text.Length;
             if (iLen > 0)
             {
-                string ivv1 = tbxValue1.Text;
-                tbxValue1.Text = InvertText(ivv1);
+                tbxValue1.Text = InvertText(tbxValue1.Text);
             }
             else
             {
@@ -1377,8 +1349,7 @@ namespace GarvoLor
             int iLen = tbxValue2.Text.Length;
             if (iLen > 0)
             {
-                string ivv2 = tbxValue2.Text;
-                tbxValue2.Text = InvertText(ivv2);
+                tbxValue2.Text = InvertText(tbxValue2.Text);
             }
             else
             {
@@ -1394,19 +1365,16 @@ namespace GarvoLor
         /// </summary>
         public string InvertText(string sst)
         {
-            string iv0 = sst;
             // Convert.ToSingle reads the text with nfi, as the check methods do, and the result is
             // written with it. It throws FormatException on text it cannot read.
-            double sign = Convert.ToSingle(iv0, nfi);
+            double sign = Convert.ToSingle(sst, nfi);
             if (sign > 0)
             {
-                string iv1 = "-" + iv0;
-                return (iv1);
+                return ("-" + sst);
             }
             if (sign < 0)
             {
-                string iv1 = ((float)Math.Abs(sign)).ToString(nfi);
-                return (iv1);
+                return ((float)Math.Abs(sign)).ToString(nfi);
             }
             return ("0");
         }
@@ -1485,16 +1453,12 @@ namespace GarvoLor
                 switch (cbxUnits.SelectedIndex)
                 {
                     case 0:
-                        float newv1 = gaugeDisplay1 + 273;
-                        dValue1 = newv1;
-                        float newv2 = gaugeDisplay2 + 273;
-                        dValue2 = newv2;
+                        dValue1 = gaugeDisplay1 + 273;
+                        dValue2 = gaugeDisplay2 + 273;
                         break;
                     case 1:
-                        float newVal = 0.555f * gaugeDisplay1 + 255;
-                        dValue1 = newVal;
-                        float newVal2 = 0.555f * gaugeDisplay2 + 255;
-                        dValue2 = newVal2;
+                        dValue1 = 0.555f * gaugeDisplay1 + 255;
+                        dValue2 = 0.555f * gaugeDisplay2 + 255;
                         break;
                 }
             }
@@ -1503,16 +1467,12 @@ namespace GarvoLor
                 switch (cbxUnits.SelectedIndex)
                 {
                     case 0:
-                        float newv1 = gaugeDisplay1 + 273;
-                        dValue1 = newv1;
-                        float newv2 = gaugeDisplay2 + 273;
-                        dValue2 = newv2;
+                        dValue1 = gaugeDisplay1 + 273;
+                        dValue2 = gaugeDisplay2 + 273;
                         break;
                     case 1:
-                        float newVal = 0.555f * gaugeDisplay1 + 255;
-                        dValue1 = newVal;
-                        float newVal2 = 0.555f * gaugeDisplay2 + 255;
-                        dValue2 = newVal2;
+                        dValue1 = 0.555f * gaugeDisplay1 + 255;
+                        dValue2 = 0.555f * gaugeDisplay2 + 255;
                         break;
                 }
             }
@@ -1551,8 +1511,7 @@ namespace GarvoLor
             sb.Append("Starting 0 Control Bit:" + multx.ToString());
             // The offset uses the same fact_conv as the multiplier, so the two stay in the same
             // scale. Example: -12.5 × 68.94 = -861.75.
-            float ffs = interval * fact_conv;
-            offset = ffs;
+            offset = interval * fact_conv;
             // Convert.ToInt16 rounds to the nearest integer, and halves go to the even neighbour
             // (2.5 becomes 2, 3.5 becomes 4). It throws OverflowException outside -32768..32767,
             // so a very steep slope times fact_conv stops the calculation here.
@@ -1830,7 +1789,7 @@ namespace GarvoLor
         private bool IsValueLessThanFullScale(string testVolts)
         {
             float result;
-            result = (float)Convert.ToSingle(testVolts);
+            result = Convert.ToSingle(testVolts);
             return (true);
         }
 
