@@ -563,8 +563,8 @@ namespace GarvoLor
 			// the stored settings and the control.
 			if (GlobalClass.alarmSet[AlarmSelect].alarmOnColor == null) 
             {
-                GlobalClass.alarmSet[AlarmSelect].alarmOnColor = "LawnGreen";
-                alarmCtl[AlarmSelect].OnColor = Color.FromName("LawnGreen");
+                GlobalClass.alarmSet[AlarmSelect].alarmOnColor = Alarm1Form.GREEN;
+                alarmCtl[AlarmSelect].OnColor = Color.FromName(Alarm1Form.GREEN);
 			}
             else
             {
@@ -574,8 +574,8 @@ namespace GarvoLor
 			GlobalClass.alarmSet[AlarmSelect].alarmOffColor = al.AlarmOFFColor;
 			if (GlobalClass.alarmSet[AlarmSelect].alarmOffColor == null)
             {
-                GlobalClass.alarmSet[AlarmSelect].alarmOffColor = "Red";
-                alarmCtl[AlarmSelect].OffColor = Color.FromName("Red");
+                GlobalClass.alarmSet[AlarmSelect].alarmOffColor = Alarm1Form.RED;
+                alarmCtl[AlarmSelect].OffColor = Color.FromName(Alarm1Form.RED);
             }
             else
             {
