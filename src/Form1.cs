@@ -419,8 +419,8 @@ namespace GarvoLor
 				gaugeCtl[gaugenumber].cbxN2K.Checked = false;
 			
 			gaugeProps[gaugenumber].Text = GlobalClass.gaugeSet[gaugenumber].LabelLine;
-			gaugeCtl[gaugenumber].Minimum = (double)GlobalClass.gaugeSet[gaugenumber].MinValue;
-			gaugeCtl[gaugenumber].Maximum = (double)GlobalClass.gaugeSet[gaugenumber].MaxValue;
+			gaugeCtl[gaugenumber].Minimum = GlobalClass.gaugeSet[gaugenumber].MinValue;
+			gaugeCtl[gaugenumber].Maximum = GlobalClass.gaugeSet[gaugenumber].MaxValue;
 			gaugeCtl[gaugenumber].MajorTics = GlobalClass.gaugeSet[gaugenumber].noMajTics;
 			gaugeCtl[gaugenumber].MinorTics = GlobalClass.gaugeSet[gaugenumber].noMinTics;
 			gaugeCtl[gaugenumber].Xover1 = (double)GlobalClass.gaugeSet[gaugenumber].LowToMidCross;
@@ -443,8 +443,8 @@ namespace GarvoLor
 			dialCtl[dialnumber].DialON = dialON[dialnumber];
             dialCtl[dialnumber].DialText1 = GlobalClass.dialSet[dialnumber].LabelLine;
             dialProps[dialnumber].Text = GlobalClass.dialSet[dialnumber].LabelLine;
-            dialCtl[dialnumber].MinValue = (float)GlobalClass.dialSet[dialnumber].MinValue;
-            dialCtl[dialnumber].MaxValue = (float)GlobalClass.dialSet[dialnumber].MaxValue;
+            dialCtl[dialnumber].MinValue = GlobalClass.dialSet[dialnumber].MinValue;
+            dialCtl[dialnumber].MaxValue = GlobalClass.dialSet[dialnumber].MaxValue;
             dialCtl[dialnumber].NoOfDivisions = GlobalClass.dialSet[dialnumber].noMajTics;
             dialCtl[dialnumber].NoOfSubDivisions = GlobalClass.dialSet[dialnumber].noMinTics;
             dialCtl[dialnumber].LowCross = (float)GlobalClass.dialSet[dialnumber].LowToMidCross;
@@ -1073,8 +1073,8 @@ namespace GarvoLor
 
             for (int i = 0; i < 4; i++)
 			{
-                gaugeCtl[i].Position = (double)GlobalClass.gaugeSet[i].MinValue;
-                gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
+                gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                 gaugeCtl[i].Point1 = Color.Silver;
                 gaugeCtl[i].Point2 = Color.DimGray;
 				gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
@@ -1084,8 +1084,8 @@ namespace GarvoLor
             for (int i = 0; i < 6; i++)
 			{
                 dialCtl[i].Overflow = false;
-                dialCtl[i].Value = (float)GlobalClass.dialSet[i].MinValue;
-                dialCtl[i].DisplayValue = (float)GlobalClass.dialSet[i].MinValue;
+                dialCtl[i].Value = GlobalClass.dialSet[i].MinValue;
+                dialCtl[i].DisplayValue = GlobalClass.dialSet[i].MinValue;
 				dialCtl[i].cbxTimeOut.CheckState = CheckState.Checked;
 				dialCtl[i].Invalidate();
 			}
@@ -1243,10 +1243,10 @@ namespace GarvoLor
 			gaugeProps[g_num].Text = GlobalClass.gaugeSet[g_num].LabelLine;
 
 			GlobalClass.gaugeSet[g_num].MinValue = g.MinValue;
-			gaugeCtl[g_num].Minimum = (double)g.MinValue;
+			gaugeCtl[g_num].Minimum = g.MinValue;
 
 			GlobalClass.gaugeSet[g_num].MaxValue = g.MaxValue;
-			gaugeCtl[g_num].Maximum = (double)g.MaxValue;
+			gaugeCtl[g_num].Maximum = g.MaxValue;
 
 			GlobalClass.gaugeSet[g_num].noMajTics = g.NoMajTics;
 			gaugeCtl[g_num].MajorTics = GlobalClass.gaugeSet[g_num].noMajTics;
@@ -1462,10 +1462,10 @@ namespace GarvoLor
 			dialProps[d_num].Text = GlobalClass.dialSet[d_num].LabelLine;
 
 			GlobalClass.dialSet[d_num].MinValue = g.MinValue;
-			dialCtl[d_num].MinValue = (float)GlobalClass.dialSet[d_num].MinValue;
+			dialCtl[d_num].MinValue = GlobalClass.dialSet[d_num].MinValue;
 
 			GlobalClass.dialSet[d_num].MaxValue = g.MaxValue;
-			dialCtl[d_num].MaxValue = (float)GlobalClass.dialSet[d_num].MaxValue;
+			dialCtl[d_num].MaxValue = GlobalClass.dialSet[d_num].MaxValue;
 
 			GlobalClass.dialSet[d_num].noMajTics = g.NoMajTics;
 			dialCtl[d_num].NoOfDivisions = GlobalClass.dialSet[d_num].noMajTics;
