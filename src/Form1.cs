@@ -943,8 +943,7 @@ namespace GarvoLor
 			if (hexB.Length < 2)
 				hexB = "0" + hexB;
 
-			string hex = "#" + hexR + hexG + hexB;
-			return (hex);
+			return "#" + hexR + hexG + hexB;
 		}
 
 		/// <summary>
