@@ -343,9 +343,7 @@ namespace GarvoLor
                 bytecount++;
             }
 
-            string stringhex = hexchars.ToString();
-
-            return stringhex;
+            return hexchars.ToString();
         }
 
     }
