@@ -502,13 +502,11 @@ namespace GarvoLor
 		/// </summary>
 		public string InvertText(string sst)
 		{
-			string sStart = sst;
 			// Convert.ToSingle parses with nfi, as the checks do, and the result is written with
 			// it.
-			double fTemp = Convert.ToSingle(sStart, nfi);
+			double fTemp = Convert.ToSingle(sst, nfi);
 			if (fTemp > 0) {
-				string sEnd = "-" + sStart;
-                return sEnd;
+				return "-" + sst;
 			} else if (fTemp < 0) {
                 return Math.Abs((float)fTemp).ToString(nfi);
 			} else {
