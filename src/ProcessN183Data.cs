@@ -274,7 +274,7 @@ namespace GarvoLor
             // this step.
             if (EHRtemp.IndexOf("<CR><LF>") > -1)
             {
-                int x = (int)EHRtemp.IndexOf("<CR><LF>");
+                int x = EHRtemp.IndexOf("<CR><LF>");
                 inPort.EHR = EHRtemp.Substring(0, x);
             }
             inPort.EHRsecs = EHRCalcForDisplay(inPort.EHR);
@@ -499,7 +499,7 @@ namespace GarvoLor
             string EHRtemp = inStbd.EHR.Trim();
             if (EHRtemp.IndexOf("<CR><LF>") > -1)
             {
-                int x = (int)EHRtemp.IndexOf("<CR><LF>");
+                int x = EHRtemp.IndexOf("<CR><LF>");
                 inStbd.EHR = EHRtemp.Substring(0, x);
             }
             inStbd.EHRsecs = EHRCalcForDisplay(inStbd.EHR);
@@ -1311,7 +1311,7 @@ namespace GarvoLor
                 }
                 else
                 {
-                    Form1.globalRef.gaugeCtl[GaugeNo].Position = (double)Math.Abs(valueOut);
+                    Form1.globalRef.gaugeCtl[GaugeNo].Position = Math.Abs(valueOut);
                     Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = Math.Abs(valueOut);
                 }
             }
@@ -1325,8 +1325,8 @@ namespace GarvoLor
                 else
                 {
                     Form1.globalRef.gaugeCtl[GaugeNo].GaugeDataPresent = false;
-                    Form1.globalRef.gaugeCtl[GaugeNo].Position = (float)System.Convert.ToSingle(GlobalClass.gaugeSet[GaugeNo].MinValue);
-                    Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = (float)System.Convert.ToSingle(GlobalClass.gaugeSet[GaugeNo].MinValue);
+                    Form1.globalRef.gaugeCtl[GaugeNo].Position = System.Convert.ToSingle(GlobalClass.gaugeSet[GaugeNo].MinValue);
+                    Form1.globalRef.gaugeCtl[GaugeNo].DisplayValue = System.Convert.ToSingle(GlobalClass.gaugeSet[GaugeNo].MinValue);
                 }
             }
         }
@@ -1367,8 +1367,8 @@ namespace GarvoLor
             {
                 // This failure path writes to the full-panel dial even when the compact dash is
                 // open.
-                Form1.globalRef.dialCtl[DialNo].Value = (float)System.Convert.ToSingle(GlobalClass.dialSet[DialNo].MinValue);
-                Form1.globalRef.dialCtl[DialNo].DisplayValue = (float)System.Convert.ToSingle(GlobalClass.dialSet[DialNo].MinValue);
+                Form1.globalRef.dialCtl[DialNo].Value = System.Convert.ToSingle(GlobalClass.dialSet[DialNo].MinValue);
+                Form1.globalRef.dialCtl[DialNo].DisplayValue = System.Convert.ToSingle(GlobalClass.dialSet[DialNo].MinValue);
             }
         }
 
