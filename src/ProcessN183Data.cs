@@ -845,7 +845,6 @@ namespace GarvoLor
             else
             {
                 DataPanes.globalRef.paneCtl[p].FormattingType = "NONE";
-                int f = GlobalClass.pCset[p].fieldIndex + 1;
                 DataPanes.globalRef.paneCtl[p].SetPaneDataText(RXString);
             }
         }
@@ -927,14 +926,11 @@ namespace GarvoLor
             {
                 try
                 {
-                    string strReturn;
-                    int size = dataString.Length;
                     // Needs at least 8 characters: two for degrees, then six for minutes. For
                     // example, "4916.450" becomes "49°16.450'".
                     string count1 = dataString.Substring(0, 2);  //Degrees Index to 2
                     string count2 = dataString.Substring(2, 6);  //Minutes Index to 5
-                    strReturn = count1 + "°" + count2 + "'";
-                    return strReturn;
+                    return count1 + "°" + count2 + "'";
                 }
                 catch (ArgumentOutOfRangeException e)
                 {
@@ -961,14 +957,11 @@ namespace GarvoLor
             {
                 try
                 {
-                    string longReturn;
-                    int size = dataString.Length;
                     // Needs at least 9 characters: three for degrees, then six for minutes. For
                     // example, "12311.120" becomes "123°11.120'".
                     string count1 = dataString.Substring(0, 3);  //Degrees Index to 2
                     string count2 = dataString.Substring(3, 6);  //Minutes Index to 5
-                    longReturn = count1 + "°" + count2 + "'";
-                    return longReturn;
+                    return count1 + "°" + count2 + "'";
                 }
                 catch (ArgumentOutOfRangeException e)
                 {
@@ -993,14 +986,12 @@ namespace GarvoLor
             // A field shorter than 6 characters shows "---", as a missing one does.
             if (dataString != "---" && dataString.Length >= 6)
             {
-                string UTCreturn;
                 // Anything after the sixth character is dropped. For example, "123519.00"
                 // becomes "12:35:19".
                 string count1 = dataString.Substring(0, 2);  //Hours Index to 25/0326
                 string count2 = dataString.Substring(2, 2);  //Minutes Index to 2/0531
                 string count3 = dataString.Substring(4, 2);  //Seconds Index to 4/2100
-                UTCreturn = count1 + ":" + count2 + ":" + count3;
-                return UTCreturn;
+                return count1 + ":" + count2 + ":" + count3;
             }
             else
             {
@@ -1012,7 +1003,6 @@ namespace GarvoLor
         {
             if (dataString != "---")
             {
-                string EHrsReturn;
                 string[] Parts = new String[5];
 
                 // Needs at least 8 characters, and the last group takes four of them. For example,
@@ -1023,9 +1013,7 @@ namespace GarvoLor
                 Parts[3] = ":";
                 Parts[4] = dataString.Substring(4, 4);  //Seconds Index to 4/2100
 
-                EHrsReturn = Parts[0] + Parts[1] + Parts[2] + Parts[3] + Parts[4];
-
-                return EHrsReturn;
+                return Parts[0] + Parts[1] + Parts[2] + Parts[3] + Parts[4];
             }
             else
             {
@@ -1228,26 +1216,22 @@ namespace GarvoLor
                 int ss = (int)((EHRseconds % 3600) % 60);
 
                 /* suppress Leading HH */
-                String returnEHR;
                 if (hh < 100)
                 {
-                    returnEHR = String.Format("{0:D2}:{1:D2}:{2:D2}", hh, mm, ss);
-                    return returnEHR;
+                    return String.Format("{0:D2}:{1:D2}:{2:D2}", hh, mm, ss);
                 }
                 else
                     if (hh >= 100 && hh <= 999)
                     {
                         // From 100 to 999 hours the seconds are dropped to keep the text short.
                         // For example, 360060 seconds gives "100:01".
-                        returnEHR = String.Format("{0:D2}:{1:D2}", hh, mm);
-                        return returnEHR;
+                        return String.Format("{0:D2}:{1:D2}", hh, mm);
                     }
                     else
                     {
                         // From 1000 hours up only the hour count is shown. For example, 3600000
                         // seconds gives "1000".
-                        returnEHR = String.Format("{0:D2}", hh);
-                        return returnEHR; ;
+                        return String.Format("{0:D2}", hh);
                     }
 
             }
@@ -1265,8 +1249,7 @@ namespace GarvoLor
                 // Hours as a fraction: 5400 seconds gives 1.5. Dividing by 3600f keeps this a
                 // float division, so the fraction is not truncated.
                 float EHRdivided = EHRseconds / 3600f;
-                String returnEHR = String.Format("{0:0000.0}", EHRdivided);
-                return returnEHR;
+                return String.Format("{0:0000.0}", EHRdivided);
 
             }
             else
@@ -1288,7 +1271,6 @@ namespace GarvoLor
                 float g2v = GlobalClass.gaugeSet[GaugeNo].Gauge2Volts;
                 float d1v = GlobalClass.gaugeSet[GaugeNo].Display1Volts;
                 float d2v = GlobalClass.gaugeSet[GaugeNo].Display2Volts;
-                float minVal = System.Convert.ToSingle(GlobalClass.gaugeSet[GaugeNo].MinValue);
 
                 float valueOut;
 
@@ -1342,7 +1324,6 @@ namespace GarvoLor
                 float g2v = GlobalClass.dialSet[DialNo].Gauge2Volts;
                 float d1v = GlobalClass.dialSet[DialNo].Display1Volts;
                 float d2v = GlobalClass.dialSet[DialNo].Display2Volts;
-                float minVal = System.Convert.ToSingle(GlobalClass.dialSet[DialNo].MinValue);
 
                 float valueOut;
 
