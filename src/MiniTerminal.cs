@@ -658,7 +658,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData) 
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -668,8 +668,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -689,7 +689,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -699,8 +699,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -716,7 +716,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -726,8 +726,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -743,7 +743,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -753,8 +753,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -772,8 +772,8 @@ namespace GarvoLor
             {
                 if (!GlobalClass.dialSet[2].n2kFuelLevel)
                 {
-                    Form1.globalRef.dialCtl[2].Value = (float)GlobalClass.dialSet[2].MinValue;
-                    Form1.globalRef.dialCtl[2].DisplayValue = (float)GlobalClass.dialSet[2].MinValue;
+                    Form1.globalRef.dialCtl[2].Value = GlobalClass.dialSet[2].MinValue;
+                    Form1.globalRef.dialCtl[2].DisplayValue = GlobalClass.dialSet[2].MinValue;
                     Form1.globalRef.dialCtl[2].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[2].Invalidate();
                 }
@@ -789,8 +789,8 @@ namespace GarvoLor
             {
                 if (!GlobalClass.dialSet[5].n2kFuelLevel)
                 {
-                    Form1.globalRef.dialCtl[5].Value = (float)GlobalClass.dialSet[5].MinValue;
-                    Form1.globalRef.dialCtl[5].DisplayValue = (float)GlobalClass.dialSet[5].MinValue;
+                    Form1.globalRef.dialCtl[5].Value = GlobalClass.dialSet[5].MinValue;
+                    Form1.globalRef.dialCtl[5].DisplayValue = GlobalClass.dialSet[5].MinValue;
                     Form1.globalRef.dialCtl[5].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[5].Invalidate();
                 }
@@ -805,7 +805,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -815,8 +815,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -832,7 +832,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -842,8 +842,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
