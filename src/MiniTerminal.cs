@@ -382,7 +382,7 @@ namespace GarvoLor
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -457,8 +457,7 @@ namespace GarvoLor
         {
             // ASCIIEncoding turns any byte above 0x7F into '?'.
             ASCIIEncoding encoding = new ASCIIEncoding();
-            String constructedString = encoding.GetString(characters);
-            return constructedString;
+            return encoding.GetString(characters);
         }
 
         /// <summary>
@@ -488,8 +487,7 @@ namespace GarvoLor
                 index++;
             }
 
-            String res = hexRep.ToString();
-            return res;
+            return hexRep.ToString();
         }
 
         /// <summary>
