@@ -362,9 +362,7 @@ namespace GarvoLor
         {
             // ASCIIEncoding turns bytes above 0x7F into '?'.
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
-            string constructedString = encoding.GetString(characters);
-
-            return (constructedString);
+            return encoding.GetString(characters);
         }
 
         // Converts a byte array in to a string of hex characters.
@@ -409,9 +407,7 @@ namespace GarvoLor
                 }
 
                 // Return a string value from the Byteconstructor
-                var retString = str.ToString();
-
-                return retString;
+                return str.ToString();
             }
             else
                 return null;
