@@ -28,8 +28,7 @@ namespace GarvoLor
                 valueText_y = 255f;
             }
 
-            int valueText_x = this.Size.Width;
-            this.Size = new System.Drawing.Size(valueText_x, (int)valueText_y);
+            this.Size = new System.Drawing.Size(this.Size.Width, (int)valueText_y);
 
         }
 
