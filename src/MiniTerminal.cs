@@ -382,7 +382,7 @@ namespace GarvoLor
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -457,8 +457,7 @@ namespace GarvoLor
         {
             // ASCIIEncoding turns any byte above 0x7F into '?'.
             ASCIIEncoding encoding = new ASCIIEncoding();
-            String constructedString = encoding.GetString(characters);
-            return constructedString;
+            return encoding.GetString(characters);
         }
 
         /// <summary>
@@ -488,8 +487,7 @@ namespace GarvoLor
                 index++;
             }
 
-            String res = hexRep.ToString();
-            return res;
+            return hexRep.ToString();
         }
 
         /// <summary>
@@ -658,7 +656,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData) 
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -668,8 +666,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -689,7 +687,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -699,8 +697,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -716,7 +714,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -726,8 +724,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -743,7 +741,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -753,8 +751,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -772,8 +770,8 @@ namespace GarvoLor
             {
                 if (!GlobalClass.dialSet[2].n2kFuelLevel)
                 {
-                    Form1.globalRef.dialCtl[2].Value = (float)GlobalClass.dialSet[2].MinValue;
-                    Form1.globalRef.dialCtl[2].DisplayValue = (float)GlobalClass.dialSet[2].MinValue;
+                    Form1.globalRef.dialCtl[2].Value = GlobalClass.dialSet[2].MinValue;
+                    Form1.globalRef.dialCtl[2].DisplayValue = GlobalClass.dialSet[2].MinValue;
                     Form1.globalRef.dialCtl[2].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[2].Invalidate();
                 }
@@ -789,8 +787,8 @@ namespace GarvoLor
             {
                 if (!GlobalClass.dialSet[5].n2kFuelLevel)
                 {
-                    Form1.globalRef.dialCtl[5].Value = (float)GlobalClass.dialSet[5].MinValue;
-                    Form1.globalRef.dialCtl[5].DisplayValue = (float)GlobalClass.dialSet[5].MinValue;
+                    Form1.globalRef.dialCtl[5].Value = GlobalClass.dialSet[5].MinValue;
+                    Form1.globalRef.dialCtl[5].DisplayValue = GlobalClass.dialSet[5].MinValue;
                     Form1.globalRef.dialCtl[5].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[5].Invalidate();
                 }
@@ -805,7 +803,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -815,8 +813,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
@@ -832,7 +830,7 @@ namespace GarvoLor
                 if (GlobalClass.gaugeSet[i].N2KData)
                 {
                     Form1.globalRef.gaugeCtl[i].Position = GlobalClass.gaugeSet[i].MinValue;
-                    Form1.globalRef.gaugeCtl[i].DisplayValue = (float)GlobalClass.gaugeSet[i].MinValue;
+                    Form1.globalRef.gaugeCtl[i].DisplayValue = GlobalClass.gaugeSet[i].MinValue;
                     Form1.globalRef.gaugeCtl[i].cbxNoData.CheckState = CheckState.Checked;
                     Form1.globalRef.gaugeCtl[i].Invalidate();
                 }
@@ -842,8 +840,8 @@ namespace GarvoLor
             {
                 if (GlobalClass.dialSet[j].N2KData)
                 {
-                    Form1.globalRef.dialCtl[j].Value = (float)GlobalClass.dialSet[j].MinValue;
-                    Form1.globalRef.dialCtl[j].DisplayValue = (float)GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].Value = GlobalClass.dialSet[j].MinValue;
+                    Form1.globalRef.dialCtl[j].DisplayValue = GlobalClass.dialSet[j].MinValue;
                     Form1.globalRef.dialCtl[j].cbxTimeOut.CheckState = CheckState.Checked;
                     Form1.globalRef.dialCtl[j].Invalidate();
                 }
