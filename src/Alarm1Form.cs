@@ -326,11 +326,10 @@ namespace GarvoLor
             if (n2KData)
             {
                 nDataItem = cbxDataItems.SelectedIndex;
-                int s = cbxDataItems.SelectedIndex;
                 
                 // If nothing is selected (index -1), ProduceDisplayKey leaves displayKey
                 // unchanged, so the previous key is sent.
-                ProduceDisplayKey(s);
+                ProduceDisplayKey(cbxDataItems.SelectedIndex);
                 camel = displayKey;
             }
             else
