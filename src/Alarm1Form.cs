@@ -319,7 +319,7 @@ namespace GarvoLor
 
             int nDataItem;
             bool n2KData = N2KData;
-            string camel;
+            string dataKey;
 
             // When the source is not N2K, listeners receive item -1 and the key "NA" whatever the
             // combo box shows.
@@ -330,16 +330,16 @@ namespace GarvoLor
                 // If nothing is selected (index -1), ProduceDisplayKey leaves displayKey
                 // unchanged, so the previous key is sent.
                 ProduceDisplayKey(cbxDataItems.SelectedIndex);
-                camel = displayKey;
+                dataKey = displayKey;
             }
             else
             {
                 nDataItem = -1;
-                camel = "NA";
+                dataKey = "NA";
             }
             AlarmControlUpdateEventArgs eventArgs = new AlarmControlUpdateEventArgs(
                 alarmOn, line1, line2, onColor, offColor,
-                n2KData, nDataItem, camel);
+                n2KData, nDataItem, dataKey);
 
             // Raised on the UI thread, so handlers run before btnOK_Click goes on to save.
             AlarmControlUpdated(this, eventArgs);
