@@ -411,7 +411,7 @@ namespace GarvoLor
 
         private void tbxTitle1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) tbxTitle2.Focus();
+            if (e.KeyChar == (char)Keys.Enter) tbxTitle2.Focus();
          
         }
 
@@ -452,7 +452,7 @@ namespace GarvoLor
 
         private void tbxTitle2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) btnApply.Focus();
+            if (e.KeyChar == (char)Keys.Enter) btnApply.Focus();
 
         }
         private void cbxAlarm1_CheckedChanged(object sender, EventArgs e)
