@@ -29,10 +29,8 @@ namespace GarvoLor
 
         public void SetupAlarmButtons()
         {
-            String labeltext;
             // A null name concatenates as an empty line.
-            labeltext = nameText1 + "\r\n" + nameText2;
-            lblAlarm0.Text = labeltext;
+            lblAlarm0.Text = nameText1 + "\r\n" + nameText2;
         }
 
         public char OnChar
