@@ -602,15 +602,7 @@ namespace GarvoLor
             DataPanes.globalRef.paneCtl[paneSelect].lblTitle.Text = label;
 
             ToDisplay = Sentence;
-            string toDisplayIn = this.ToDisplay;
-            bool N2KData = this.N2KDataItem;
-
-            float n2kConv_FactIN;
-            string n2kUnArrayIN = n2kFFUnits;
-            n2kConv_FactIN = n2kConv_Fact;
-
-            Boolean serialEHROut = serialEHRset;
-            PaneControlUpdateEventArgs args = new PaneControlUpdateEventArgs(label, devID, sentence, field, fieldcount, toDisplayIn, N2KData, n2kUnArrayIN, n2kConv_FactIN, serialEHROut);
+            PaneControlUpdateEventArgs args = new PaneControlUpdateEventArgs(label, devID, sentence, field, fieldcount, ToDisplay, N2KDataItem, n2kFFUnits, n2kConv_Fact, serialEHRset);
             // The argument order must match the PaneControlUpdateEventArgs constructor: label,
             // device, sentence, field, field count, display, N2K flag, units, factor, engine-hours
             // flag.
@@ -780,12 +772,9 @@ namespace GarvoLor
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    string[] defs;
-                    defs = line.Split(',');
-
                     // msgDefinitions is static and shared. After the loop it holds the matched
                     // line, or the file's last line when nothing matched.
-                    msgDefinitions = defs;
+                    msgDefinitions = line.Split(',');
                     string sentenceDEF = msgDefinitions[0];
                     // With device "(none)" no line matches, so the list stays empty but is still
                     // enabled.
@@ -793,8 +782,7 @@ namespace GarvoLor
                     {
                         if (sentenceDEF == this.Sentence)
                         {
-                            int fieldCt = Convert.ToInt32(msgDefinitions[1]);
-                            this.numberofFields = fieldCt;
+                            this.numberofFields = Convert.ToInt32(msgDefinitions[1]);
                             for (int i = 0; i < this.numberofFields; i++)
                             {
                                 cbxFields.Items.Add(msgDefinitions[i + 2]);
