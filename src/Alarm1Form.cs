@@ -319,28 +319,27 @@ namespace GarvoLor
 
             int nDataItem;
             bool n2KData = N2KData;
-            string camel;
+            string dataKey;
 
             // When the source is not N2K, listeners receive item -1 and the key "NA" whatever the
             // combo box shows.
             if (n2KData)
             {
                 nDataItem = cbxDataItems.SelectedIndex;
-                int s = cbxDataItems.SelectedIndex;
                 
                 // If nothing is selected (index -1), ProduceDisplayKey leaves displayKey
                 // unchanged, so the previous key is sent.
-                ProduceDisplayKey(s);
-                camel = displayKey;
+                ProduceDisplayKey(cbxDataItems.SelectedIndex);
+                dataKey = displayKey;
             }
             else
             {
                 nDataItem = -1;
-                camel = "NA";
+                dataKey = "NA";
             }
             AlarmControlUpdateEventArgs eventArgs = new AlarmControlUpdateEventArgs(
                 alarmOn, line1, line2, onColor, offColor,
-                n2KData, nDataItem, camel);
+                n2KData, nDataItem, dataKey);
 
             // Raised on the UI thread, so handlers run before btnOK_Click goes on to save.
             AlarmControlUpdated(this, eventArgs);
@@ -412,7 +411,7 @@ namespace GarvoLor
 
         private void tbxTitle1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) tbxTitle2.Focus();
+            if (e.KeyChar == (char)Keys.Enter) tbxTitle2.Focus();
          
         }
 
@@ -453,7 +452,7 @@ namespace GarvoLor
 
         private void tbxTitle2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) btnApply.Focus();
+            if (e.KeyChar == (char)Keys.Enter) btnApply.Focus();
 
         }
         private void cbxAlarm1_CheckedChanged(object sender, EventArgs e)
