@@ -193,7 +193,7 @@ namespace GarvoLor
 			for(int a = 0; a < 10; a++)
 			{
 				// The alarm number is cast to byte, so values above 255 wrap.
-				this.analogs[a].AnalogNo = (byte)GlobalClass.analogData[a].alarmNo;
+				this.analogs[a].AnalogNo = (byte)GlobalClass.analogData[a].analogNo;
 				this.analogs[a].AnalogName = GlobalClass.analogData[a].analogName;
 				this.analogs[a].AnalogOn = GlobalClass.analogData[a].OnOff;
 				this.analogs[a].PortStbd = GlobalClass.analogData[a].portStbd;

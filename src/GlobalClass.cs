@@ -246,7 +246,7 @@ namespace GarvoLor
         public struct AnalogS
         {
             public Boolean OnOff;
-            public int alarmNo;
+            public int analogNo;
             public string analogName;
             public string portStbd;
             public float fullScale;

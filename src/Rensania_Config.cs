@@ -2101,7 +2101,7 @@ namespace GarvoLor
 
         /// <summary>
         /// Fills analog slot a by position from a ten-field line. The leading number is stored as
-        /// alarmNo and is not compared with a.
+        /// analogNo and is not compared with a.
         /// </summary>
         private static void ParseAnalogData(string str, int a)
         {
@@ -2112,7 +2112,7 @@ namespace GarvoLor
             str1 = listInput;
             // Int16 fields: a value outside -32768 to 32767 throws OverflowException, and a
             // non-numeric one throws FormatException.
-            GlobalClass.analogData[a].alarmNo = Convert.ToInt16(str1[0]);
+            GlobalClass.analogData[a].analogNo = Convert.ToInt16(str1[0]);
             GlobalClass.analogData[a].analogName = str1[1];
             GlobalClass.analogData[a].OnOff = Convert.ToBoolean(str1[2]);
             GlobalClass.analogData[a].fieldIndex = Convert.ToInt16(str1[3]);
